@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class unitChange_3_4_S : MonoBehaviour {
+
+public Texture2D unit1;
+public Texture2D unit2;
+public Texture2D unit3;
+public float uTimer = 0;
+public int uStep = 0;
+
+	public void Start () {
+	uStep = 0;
+	}
+	
+	public void Update () {
+	if(uTimer < 10){ uTimer += Time.deltaTime; }
+	if(uTimer > 0.4f && uStep == 0){ this.renderer.material.mainTexture = unit2; uStep = 1;}
+	if(uTimer > 1 && uStep == 1){ this.renderer.material.mainTexture = unit1; uStep = 2;}
+	if(uTimer > 1.5f && uStep == 2){ this.renderer.material.mainTexture = unit2; uStep = 3;}
+	if(uTimer > 2 && uStep == 3){ this.renderer.material.mainTexture = unit1; uStep = 4;}
+	if(uTimer > 2.5f && uStep == 4){ this.renderer.material.mainTexture = unit3; uStep = 5;}
+	if(uTimer > 3 && uStep == 5){ this.renderer.material.mainTexture = unit1; uStep = 6;}
+	if(uTimer > 4 && uStep == 6){ this.renderer.material.mainTexture = unit3; uStep = 7;}
+	if(uTimer > 5 && uStep == 7){ this.renderer.material.mainTexture = unit3; uStep = 0; uTimer = 0;}
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class ani3_mouse : MonoBehaviour {
+    public virtual void aniPlay () {
+        GameObject.Find("mouseCube").animation.Play("mouse3_2");
+    }
+    public virtual void Main () {
+    }
+}

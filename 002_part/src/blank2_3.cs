@@ -1,0 +1,76 @@
+using UnityEngine;
+using System.Collections;
+
+public class blank2_3 : MonoBehaviour {
+
+	// Use this for initialization
+	
+	public GUITexture wordBlank;
+	public Transform moveTexture;
+	public AudioClip okSound;
+	public AudioClip badSound;
+	public Transform target;
+	
+	public AudioClip cSound;
+	
+	public Camera myCam;
+	
+	
+	public int step;
+	void Start () {
+		
+		step = 0;
+	
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		
+		if(wordBlank.HitTest(Input.mousePosition) && Input.GetMouseButtonDown(0)){
+			
+		AudioSource.PlayClipAtPoint(cSound,new Vector3(0,1,-10));
+		
+		}
+		
+		if(wordBlank.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0) && step == 0){
+		
+		
+		
+		if(ww2.qNum2 == 3){
+		AudioSource.PlayClipAtPoint(okSound,new Vector3(0,1,-10));
+		
+		StartCoroutine(okBlank1());
+		
+		
+		
+		}else{
+		
+		notBlank1();
+		
+		}
+		
+		}
+	}
+	
+	IEnumerator okBlank1(){
+		GameObject.Find("curtan").animation.Play("quiz_curtanUp");
+		GameObject.Find("great").animation.Play("drag_great");
+
+		
+		moveTexture.position = target.position;
+		yield return new WaitForSeconds(1.3f);
+		Application.LoadLevel("blank_3");
+		
+	}
+	
+	public void notBlank1(){
+		
+		GameObject.Find("bad").animation.Play("drag_bad");
+		story_1.quizScore --;
+		
+		AudioSource.PlayClipAtPoint(badSound,new Vector3(0,1,-10));
+		
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class d1_a1_textBlue : MonoBehaviour {
+	public d1_a1_textBlue() {
+	}
+	public virtual void Update() {
+		guiText.material.color = Color.blue;
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class mouseAniCombo : MonoBehaviour {
+    public virtual void aniCombo () {
+        GameObject.Find("mBody").animation.Play("mouseMan4_1");
+    }
+    public virtual void Main () {
+    }
+}

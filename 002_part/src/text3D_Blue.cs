@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class text3D_Blue : MonoBehaviour {
+	public text3D_Blue() {
+	}
+	public virtual void Update() {
+		renderer.material.color = Color.blue;
+	}
+}

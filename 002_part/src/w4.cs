@@ -1,0 +1,90 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class w4 : MonoBehaviour {
+	
+	public Texture2D s1;
+	public Texture2D opa;
+	public GUITexture guitexture;
+	public string gogo ="HH";
+	
+	
+	
+	public AudioClip okSound;
+	public AudioClip noSound;
+	public AudioClip dragSound;
+	
+	public Camera myCam;
+	
+	public int cWidth = 220;
+	public int cHeight = 210;
+	public int mPosX = 100;
+	public int mPosY = 100;
+	
+	public GUITexture ans1;
+	public GUITexture ans2;
+	public GUITexture ans3;
+	public GUITexture ans4;
+	
+	public Transform nextWord;
+	
+	public void Start () {
+		
+		gogo="HH";
+		
+	}
+	public void Update () {
+		
+		if(Input.GetKeyDown(KeyCode.Escape)){ 
+			Application.Quit(); 
+		}
+		
+		if(guitexture.HitTest (Input.mousePosition) && Input.GetMouseButtonDown(0))
+		{
+			guitexture.texture=opa;
+			gogo="GG";
+			AudioSource.PlayClipAtPoint(dragSound,new Vector3(0,1,-10));
+		}
+		
+		if(Input.GetMouseButtonUp(0) && gogo == "GG")
+		{	
+			gogo="HH";
+			transform.position=myCam.ScreenToViewportPoint(Input.mousePosition);
+			guitexture.texture=s1;
+		}
+		
+		
+		if(gogo=="HH" )
+		{		
+			if(ans3.HitTest (Input.mousePosition) && Input.GetMouseButtonUp(0) )
+			{
+				StartCoroutine(okok_2() );
+				ans3.texture=opa;
+			}
+		}
+
+	}
+	
+	public IEnumerator okok_2() {
+		GameObject.Find ("great").animation.Play("drag_great");
+		nextWord.gameObject.active=true;
+		GameObject.Find ("curtan").animation.Play("quiz_curtanUp");
+		AudioSource.PlayClipAtPoint(okSound,new Vector3(0,1,-10));		
+		yield return new WaitForSeconds(1);
+		Application.LoadLevel("dragQuiz_3");
+	}
+	
+	public void nono_2() {
+		GameObject.Find ("bad").animation.Play("drag_bad");
+		story_1.quizScore--;		
+		AudioSource.PlayClipAtPoint(noSound,new Vector3(0,1,-10));
+	}
+	
+	public void OnGUI() {
+		
+		if(gogo=="GG")
+			GUI.Label(new Rect (Input.mousePosition.x - mPosX, Screen.height - Input.mousePosition.y - mPosY, cWidth, cHeight),s1);
+		
+	}
+}
