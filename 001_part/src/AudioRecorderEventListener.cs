@@ -1,5 +1,5 @@
 /*
- * Logs each finished file path and each failure message from AudioRecorderManager, subscribing to
+ * Logs each finished file path and each failure message from AudioRecorderAndroidManager, subscribing to
  * both events once the component starts.
  */
 using UnityEngine;
@@ -9,8 +9,8 @@ public class AudioRecorderEventListener : MonoBehaviour
 {
 	void Start()
 	{
-		AudioRecorderManager.audioRecorderDidFinish += audioRecorderDidFinish;
-		AudioRecorderManager.audioRecorderFailed += audioRecorderFailed;
+		AudioRecorderAndroidManager.stopRecordingFinishedEvent += audioRecorderDidFinish;
+		AudioRecorderAndroidManager.stopRecordingFailedEvent += audioRecorderFailed;
 	}
 	
 	
