@@ -31,7 +31,7 @@ public class Session
 			case "set": Set(args.Count > 2 ? Object(args[0]) : last, args[args.Count - 2], args[args.Count - 1]); break;
 			case "frames": Frames(int.Parse(args[0])); break;
 			case "wait": Frames((int)Math.Round(float.Parse(args[0]) / Time.deltaTime)); break;
-			case "tap": Host.Press(Centre(args[0])); Frames(1); Host.Release(Centre(args[0])); Frames(1); break;
+			case "tap": var at = Centre(args[0]); Host.Press(at); Frames(1); Host.Release(at); Frames(1); break;
 			case "press": Host.Press(Centre(args[0])); Frames(1); break;
 			case "release": Host.Release(Centre(args[0])); Frames(1); break;
 			case "drag":
@@ -42,6 +42,7 @@ public class Session
 				Host.Release(to); Frames(1);
 				break;
 			case "key": Host.Key((KeyCode)Enum.Parse(typeof(KeyCode), args[0])); Frames(1); break;
+			case "same": foreach (var name in args.Skip(1)) Object(name).screenRect = Object(args[0]).screenRect; break;
 			case "off": foreach (var name in args) Object(name).active = false; break;
 			case "level": Application.loadedLevelName = args[0]; break;
 			default: throw new ArgumentException("unknown command: " + words[0]);
@@ -88,7 +89,7 @@ public class Session
 	/// <summary>A blank placeholder for an unset field, named after it: an object of its own, or a texture or sound.</summary>
 	object Blank(Type type, string name)
 	{
-		if (type == typeof(GameObject)) return Place(name);
+		if (type == typeof(GameObject)) { var go = Place(name); go.AddComponent<Renderer>(); return go; }
 		if (typeof(Component).IsAssignableFrom(type))
 		{
 			var go = Place(name);

@@ -25,7 +25,7 @@ namespace UnityEngine
 			if (clip == null) return;
 			if (!isPlaying && startedAt >= 0) playedBefore = 0;
 			startedAt = Time.time;
-			Host.Tell("sound " + clip.name + " (" + clip.length + " s) played by " + gameObject.name + (playedBefore > 0 ? " from " + playedBefore + " s" : ""));
+			Host.Tell("sound " + clip.name + " (" + clip.length.ToString("0.##") + " s) played by " + gameObject.name + (playedBefore > 0 ? " from " + playedBefore + " s" : ""));
 		}
 
 		public void Pause()
@@ -45,7 +45,7 @@ namespace UnityEngine
 
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
 		{
-			if (clip != null) Host.Tell("sound " + clip.name + " (" + clip.length + " s) played at " + position);
+			if (clip != null) Host.Tell("sound " + clip.name + " (" + clip.length.ToString("0.##") + " s) played at " + position);
 		}
 	}
 

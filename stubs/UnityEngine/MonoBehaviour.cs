@@ -30,7 +30,11 @@ namespace UnityEngine
 			return true;
 		}
 
-		internal void Step() { done = !routine.MoveNext(); }
+		internal void Step()
+		{
+			try { done = !routine.MoveNext(); }
+			catch (Exception e) { done = true; Debug.LogError(e); }
+		}
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -41,9 +45,19 @@ namespace UnityEngine
 		{
 			var m = GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
 			if (m == null) return null;
-			var result = m.Invoke(this, null);
-			if (result is IEnumerator) StartCoroutine((IEnumerator)result);
-			return result;
+			return Run(m, null);
+		}
+
+		/// <summary>Runs a message; as in the player, an exception is logged and the game goes on.</summary>
+		internal object Run(MethodInfo m, object[] args)
+		{
+			try
+			{
+				var result = m.Invoke(this, args);
+				if (result is IEnumerator) StartCoroutine((IEnumerator)result);
+				return result;
+			}
+			catch (TargetInvocationException e) { Debug.LogError(e.InnerException); return null; }
 		}
 
 		internal void Enabled()

@@ -135,9 +135,7 @@ namespace UnityEngine
 					.FirstOrDefault(x => x.Name == methodName && x.GetParameters().Length <= 1);
 				if (m == null) continue;
 				received = true;
-				var result = m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value });
-				var routine = result as System.Collections.IEnumerator;
-				if (routine != null) c.StartCoroutine(routine);
+				c.Run(m, m.GetParameters().Length == 0 ? null : new[] { value });
 			}
 			if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
