@@ -31,9 +31,9 @@ public class Session
 			case "set": Set(args.Count > 2 ? Object(args[0]) : last, args[args.Count - 2], args[args.Count - 1]); break;
 			case "frames": Frames(int.Parse(args[0])); break;
 			case "wait": Frames((int)Math.Round(float.Parse(args[0]) / Time.deltaTime)); break;
-			case "tap": var at = Centre(args[0]); Host.Press(at); Frames(1); Host.Release(at); Frames(1); break;
-			case "press": Host.Press(Centre(args[0])); Frames(1); break;
-			case "release": Host.Release(Centre(args[0])); Frames(1); break;
+			case "tap": var at = Point(args); Host.Press(at); Frames(1); Host.Release(at); Frames(1); break;
+			case "press": Host.Press(Point(args)); Frames(1); break;
+			case "release": Host.Release(Point(args)); Frames(1); break;
 			case "drag":
 				var from = Centre(args[0]);
 				var to = new Vector3(float.Parse(args[1]), float.Parse(args[2]));
@@ -58,6 +58,12 @@ public class Session
 	}
 
 	static GameObject Object(string name) { return GameObject.Find(name) ?? throw new ArgumentException("no active object " + name); }
+
+	/// <summary>The centre of the named object, or the screen point X Y (as for a button drawn by OnGUI).</summary>
+	static Vector3 Point(List<string> args)
+	{
+		return args.Count == 2 ? new Vector3(float.Parse(args[0]), float.Parse(args[1])) : Centre(args[0]);
+	}
 
 	static Vector3 Centre(string name)
 	{

@@ -25,6 +25,11 @@ namespace UnityEngine
 			var behaviours = GameObject.scene.ToList().Where(g => g.activeInHierarchy)
 				.SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
 			foreach (var b in behaviours.Where(b => !b.started && b.gameObject.activeInHierarchy)) { b.started = true; b.Call("Start"); }
+			foreach (var s in GameObject.scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<AudioSource>()).Where(s => !s.awoken).ToList())
+			{
+				s.awoken = true;
+				if (s.playOnAwake) s.Play();
+			}
 			foreach (var b in behaviours.Where(Alive)) b.Call("Update");
 			foreach (var c in coroutines.ToList())
 			{

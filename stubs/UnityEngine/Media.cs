@@ -14,9 +14,19 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool mute, loop;
+		public bool loop;
+		/// <summary>Plays the clip at the first frame, as a scene's music source does (off here unless set).</summary>
+		public bool playOnAwake;
 		public float volume = 1;
 		float startedAt = -1, playedBefore;
+		bool muted;
+		internal bool awoken;
+
+		public bool mute
+		{
+			get { return muted; }
+			set { if (value != muted && clip != null) Host.Tell("sound " + clip.name + (value ? " muted" : " unmuted") + " on " + gameObject.name); muted = value; }
+		}
 
 		public bool isPlaying { get { return startedAt >= 0 && clip != null && (loop || Time.time - startedAt + playedBefore < clip.length); } }
 
