@@ -36,7 +36,7 @@ public class Session
 			case "release": Host.Release(Point(args)); Frames(1); break;
 			case "drag":
 				var from = Centre(args[0]);
-				var to = new Vector3(float.Parse(args[1]), float.Parse(args[2]));
+				var to = Point(args.Skip(1).ToList());
 				Host.Press(from); Frames(1);
 				for (int i = 1; i <= 5; i++) { Host.Move(Vector3.Lerp(from, to, i / 5f)); Frames(1); }
 				Host.Release(to); Frames(1);
