@@ -45,6 +45,7 @@ public class Session
 			case "same": foreach (var name in args.Skip(1)) Object(name).screenRect = Object(args[0]).screenRect; break;
 			case "off": foreach (var name in args) Object(name).active = false; break;
 			case "level": Application.loadedLevelName = args[0]; break;
+			case "send": Object(args[0]).SendMessage(args[1]); Frames(1); break;
 			default: throw new ArgumentException("unknown command: " + words[0]);
 		}
 		return !Host.quit;
@@ -95,7 +96,7 @@ public class Session
 	/// <summary>A blank placeholder for an unset field, named after it: an object of its own, or a texture or sound.</summary>
 	object Blank(Type type, string name)
 	{
-		if (type == typeof(GameObject)) { var go = Place(name); go.AddComponent<Renderer>(); return go; }
+		if (type == typeof(GameObject)) { var go = Place(name); go.AddComponent<Renderer>(); go.AddComponent<Animation>(); return go; }
 		if (typeof(Component).IsAssignableFrom(type))
 		{
 			var go = Place(name);

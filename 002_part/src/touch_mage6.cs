@@ -261,7 +261,6 @@ public class touch_mage6 : MonoBehaviour
 	/// </summary>
 	public IEnumerator thrChange()
 	{
-			cStep = 1;
 			aniPlay(playAni);
 			
 			if (cStep != 0) StartCoroutine (particleMove());
