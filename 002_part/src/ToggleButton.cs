@@ -28,6 +28,10 @@ public class ToggleButton : MonoBehaviour
     public virtual void  onToggle ( object toggle  )
     {
         if (RuntimeServices.ToBool(toggle)) {
+            guiTexture.texture = Down;
+        } else {
+            guiTexture.texture = Up;
         }
+        this.toggle = !this.toggle;
     }
 }

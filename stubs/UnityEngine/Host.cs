@@ -70,6 +70,7 @@ namespace UnityEngine
 			Input.Clear();
 			Input.held = false;
 			Application.loadedLevelName = "";
+			iPhoneSettings.canDarken = true;
 		}
 
 		internal static string LocalPath(string url)
@@ -122,8 +123,8 @@ namespace UnityEngine
 
 	public static class iPhoneSettings
 	{
-		static bool canDarken = true;
-		public static bool screenCanDarken { get { return canDarken; } set { canDarken = value; Host.Tell("screen can darken: " + value); } }
+		internal static bool canDarken = true;
+		public static bool screenCanDarken { get { return canDarken; } set { if (value != canDarken) Host.Tell("screen can darken: " + value); canDarken = value; } }
 	}
 
 	public static class PlayerPrefs

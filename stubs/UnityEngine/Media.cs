@@ -35,7 +35,7 @@ namespace UnityEngine
 			if (clip == null) return;
 			if (!isPlaying && startedAt >= 0) playedBefore = 0;
 			startedAt = Time.time;
-			Host.Tell("sound " + clip.name + " (" + clip.length.ToString("0.##") + " s) played by " + gameObject.name + (playedBefore > 0 ? " from " + playedBefore + " s" : ""));
+			Host.Tell("sound " + clip.name + " (" + clip.length.ToString("0.##") + " s) played by " + gameObject.name + (playedBefore > 0 ? " from " + playedBefore.ToString("0.##") + " s" : ""));
 		}
 
 		public void Pause()
@@ -107,7 +107,12 @@ namespace UnityEngine
 
 	public class GUITexture : Behaviour
 	{
-		public Texture texture;
+		Texture shown;
+		public Texture texture
+		{
+			get { return shown; }
+			set { if (value != shown && value != null) Host.Tell("texture " + value.name + " on " + gameObject.name); shown = value; }
+		}
 		public Color color = Color.white;
 		public bool HitTest(Vector3 screenPosition) { return gameObject.screenRect.Contains(screenPosition); }
 	}
