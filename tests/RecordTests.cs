@@ -68,4 +68,17 @@ public class RecordTests : Play
 		Assert.False(File.Exists(Path.Combine(Host.SdCardFolder, "Cin_AudioFile20.wav")));
 		Assert.Contains("log: audioRecorderFailed event: stopRecording called while not recording", told);
 	}
+
+	[Fact]
+	public void InRecModeTheStoryPageReadsItsTake()
+	{
+		Run(Room);
+		Run("tap recording\nwait 19.7\ntap recordingOn");
+		story_1.languageMode = "REC";
+		var lines = Run(@"level scene_3
+			add ""Main Camera222"" playaudio
+			add page story_3
+			wait 1.1");
+		Assert.Contains("sound Cin_AudioFile3 (19.5 s) played by Main Camera222", lines);
+	}
 }
