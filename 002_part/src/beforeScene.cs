@@ -34,7 +34,7 @@ public class beforeScene : MonoBehaviour {
 			Application.LoadLevel("scene_7");
 		}
 		if(story_1.sceneNum == 9){
-			Application.LoadLevel("scene_8");
+			Application.LoadLevel("scene_7_2");
 		}
 		if(story_1.sceneNum == 10){
 			Application.LoadLevel("scene_9");
