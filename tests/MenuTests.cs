@@ -18,6 +18,20 @@ public class MenuTests : Play
 		Assert.Equal(new[] { "level loading loaded", "level scene_1 loaded" }, lines.FindAll(l => l.StartsWith("level")));
 	}
 
+	[Fact]
+	public void InJapaneseTheMenuShowsTheJapaneseButtonAndItsPressLetGoElsewhereIsUndone()
+	{
+		story_1.languageMode = "JAP";
+		Run(MainMenu.Replace("cancelOn", "cancelOn koreaOn english englishOn japan japanOn rec recOn"));
+		Assert.Null(GameObject.Find("korea"));
+		var lines = Run(@"press japan
+			release 1270 790");
+		Assert.Equal("japan on", lines[lines.Count - 1]);
+		Run(@"press japan
+			release japanOn");
+		Assert.Equal("REC", story_1.languageMode);
+	}
+
 	const string RecMenu = @"level main_menu
 		add ""Main Camera"" Camera
 		add menu main

@@ -69,6 +69,16 @@ public class main : MonoBehaviour
             rec.gameObject.active = true;
             recOn.gameObject.active = false;
         }
+        if (story_1.languageMode == "JAP") {
+            korea.gameObject.active = false;
+            koreaOn.gameObject.active = false;
+            english.gameObject.active = false;
+            englishOn.gameObject.active = false;
+            japan.gameObject.active = true;
+            japanOn.gameObject.active = false;
+            rec.gameObject.active = false;
+            recOn.gameObject.active = false;
+        }
         if (story_1.playMode == "AUTO") {
             auto.gameObject.active = true;
             autoOn.gameObject.active = false;
@@ -230,6 +240,10 @@ public class main : MonoBehaviour
                         if (englishOn.gameObject.active) {
                             englishOn.gameObject.active = false;
                             english.gameObject.active = true;
+                        }
+                        if (japanOn.gameObject.active) {
+                            japanOn.gameObject.active = false;
+                            japan.gameObject.active = true;
                         }
                         if (recOn.gameObject.active) {
                             recOn.gameObject.active = false;
