@@ -108,7 +108,7 @@ public class Session
 		return null;
 	}
 
-	/// <summary>Sets Component.field (an instance field of the object's component, or a static one) to a number, a word, or the named objects.</summary>
+	/// <summary>Sets Component.field (an instance field of the object's component, or a static one) to a number, a word, a position x,y,z, or the named objects.</summary>
 	static void Set(GameObject on, string target, string text)
 	{
 		var dot = target.LastIndexOf('.');
@@ -130,6 +130,7 @@ public class Session
 		if (typeof(Component).IsAssignableFrom(type)) return Object(text).GetComponent(type);
 		if (type == typeof(AudioClip)) { var p = text.Split(':'); return new AudioClip { name = p[0], length = p.Length > 1 ? float.Parse(p[1]) : 1 }; }
 		if (typeof(UnityEngine.Object).IsAssignableFrom(type)) { var o = (UnityEngine.Object)Activator.CreateInstance(type); o.name = text; return o; }
+		if (type == typeof(Vector3)) { var v = text.Split(',').Select(t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToArray(); return new Vector3(v[0], v[1], v[2]); }
 		if (type.IsEnum) return Enum.Parse(type, text);
 		return Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
 	}

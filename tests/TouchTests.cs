@@ -43,4 +43,42 @@ public class TouchTests : Play
 		Assert.Contains("animation sin6_1 played on sin6", lines);
 		Assert.Equal(3, lines.FindAll(l => l.StartsWith("sound cSound")).Count);
 	}
+
+	[Fact]
+	public void TheCanvasAnswersATap()
+	{
+		story_1.playMode = "TOUCH";
+		var lines = Run(@"level scene_10
+			add ""Main Camera"" Camera
+			add canvas rotation_touch
+			frames 1
+			tap canvas");
+		Assert.Contains(lines, l => l.StartsWith("sound clickSound"));
+	}
+
+	[Fact]
+	public void OnPage14ALaterTapOnTheSisterPlaysHerAnimationNotTheFirstTapAgain()
+	{
+		story_1.playMode = "TOUCH";
+		story_1.languageMode = "ENG";
+		Run(@"level scene_14
+			add ""Main Camera"" Camera
+			add ""Main Camera222""
+			add sinCube
+			add servCube
+			add sin Renderer
+			add serv Renderer
+			add twinkle14_1
+			add sisA Animation
+			add sisB Animation
+			add sinBody2 Animation
+			add approach approach_14
+			set sinCube Transform.localPosition -3,0,0");
+		var lines = Run(@"wait 6
+			tap sinCube
+			wait 1
+			tap sinCube");
+		Assert.Single(lines, l => l.StartsWith("sound cSound"));
+		Assert.Equal("animation sin1_1 played on sinBody2", lines[lines.Count - 1]);
+	}
 }

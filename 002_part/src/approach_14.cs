@@ -41,7 +41,8 @@ public class approach_14 : MonoBehaviour {
 			
 			if(Input.GetMouseButtonDown(0) 
 			   && fingtexture.gameObject.active
-			   && isFocused(sinc))
+			   && isFocused(sinc)
+			   && Step < 1)
 			{
 				AudioSource.PlayClipAtPoint(cSound,cam.position);
 

@@ -13,7 +13,7 @@ public class rotation_touch : MonoBehaviour {
 	
 	//모드가 TOUCH일 때
 	//캠버스를 터치하면 캔버스 앞면의 sin사인이 켜지도록 뒤집는다.
-	public virtual void Upddate() {
+	public virtual void Update() {
 		if(story_1.playMode=="TOUCH"){ //story_1 모드가 TOUCH일 때
 			if(isFocused(transform)){ //캔버스를 클릭한 경우에
 				if(Input.GetMouseButtonDown(0)){ //클릭이 되면
