@@ -39,6 +39,41 @@ public class QuizTests : Play
 	}
 
 	[Fact]
+	public void OnTheFirstBlankPageAWrongWordCostsAPointAndFourRightOnesOpenTheNextPage()
+	{
+		story_1.quizScore = 20;
+		var lines = Run(@"level blank_1
+			" + Judges + @"
+			add question GUIText ww1
+			add word1 GUITexture
+			add word2 GUITexture
+			add word3 GUITexture
+			add word4 GUITexture
+			add blank1 blank_1
+			set blank_1.wordBlank word1
+			add blank2 blank_2
+			set blank_2.wordBlank word2
+			add blank3 blank_3
+			set blank_3.wordBlank word3
+			add blank4 blank_4
+			set blank_4.wordBlank word4
+			frames 1
+			tap word2
+			tap word1
+			wait 1.6
+			tap word2
+			wait 1.6
+			tap word3
+			wait 1.6
+			tap word4
+			wait 1.5");
+		Assert.Equal(19, story_1.quizScore);
+		Assert.Equal(3, lines.FindAll(l => l == "animation good played on good").Count);
+		Assert.Contains("animation drag_great played on great", lines);
+		Assert.Equal("level blank_2 loaded", lines[lines.Count - 1]);
+	}
+
+	[Fact]
 	public void AChoiceIsRightOnlyWhenItIsTheAnswer()
 	{
 		story_1.quizScore = 20;
