@@ -14,13 +14,16 @@ public class blank_1 : MonoBehaviour {
 	
 	public int step;
 	
+	// the question this word answers
+	protected int question = 1;
+	
 	// Use this for initialization
-	void Start () {
+	protected void Start () {
 		step = 0;
 	}
 	
 	// Update is called once per frame
-	void Update () {
+	protected void Update () {
 		if (wordBlank.HitTest (Input.mousePosition)) {
 			if (Input.GetMouseButtonDown (0)) {
 				AudioSource.PlayClipAtPoint (cSound, new Vector3 (0, 1, -10));
@@ -31,7 +34,7 @@ public class blank_1 : MonoBehaviour {
 			if (Input.GetMouseButtonUp (0)) {
 				if(step == 0)
 				{
-					if (ww1.qNum == 1) {
+					if (ww1.qNum == question) {
 						AudioSource.PlayClipAtPoint (okSound, new Vector3 (0, 1, -10));
 						StartCoroutine_Auto(positionChange());
 					} else {
@@ -55,7 +58,7 @@ public class blank_1 : MonoBehaviour {
 		moveTexture.position = target.position;
 		GameObject.Find ("good").animation.Play ("good");
 		yield return new WaitForSeconds(1.5f);
-		ww1.qNum = 2;
+		ww1.qNum = question + 1;
 		moveTexture.position = before;
 	}
 }
