@@ -128,6 +128,23 @@ public class QuizTests : Play
 		Assert.Equal("level dragQuiz_2 loaded", lines[lines.Count - 1]);
 	}
 
+	[Fact]
+	public void AQuizPageWithoutABackArrowKeepsItHiddenAndTurnsForward()
+	{
+		var lines = Run(@"level dragQuiz
+			add next
+			add arrows quizPageArrow
+			set arrows quizPageArrow.nextScene next
+			same arrow_R arrow_R_push
+			off next arrow_R_push arrow_L_push arrow_L
+			wait 1
+			tap 10 10
+			press arrow_R
+			release arrow_R_push");
+		Assert.DoesNotContain("arrow_L on", lines);
+		Assert.Contains("next on", lines);
+	}
+
 	[Theory]
 	[InlineData(20, "p100", "sco90_100")]
 	[InlineData(18, "p80", "sco80")]

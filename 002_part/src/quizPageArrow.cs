@@ -55,8 +55,10 @@ public class quizPageArrow : MonoBehaviour {
 		
 		//왼쪽, 오른쪽 화살표 위치를 원위치 시킨다.
 		if(Input.GetMouseButtonUp(0)){ //마우스클릭이 된 상태에서 버튼을 버리면
-			arrow_L_push.gameObject.active = false; //왼쪽화살표클릭 출력 X
-			arrow_L.gameObject.active = true; //왼쪽화살표 출력
+		 	 if(arrow_L_push.gameObject.active) {
+				arrow_L_push.gameObject.active = false; //왼쪽화살표클릭 출력 X
+				arrow_L.gameObject.active = true; //왼쪽화살표 출력
+		 	 }
 		 	 if(arrow_R_push.gameObject.active) {
 		 	 	arrow_R_push.gameObject.active = false; //오른쪽화살표클릭 출력 X
 		 	 	arrow_R.gameObject.active = true; //오른쪽화살표 출력
