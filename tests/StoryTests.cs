@@ -47,6 +47,28 @@ public class StoryTests : Play
 		Assert.Equal(level, lines[lines.Count - 1]);
 	}
 
+	[Theory]
+	[InlineData("story_12", "AUTO", "level scene_13 loaded")]
+	[InlineData("story_13", "AUTO", "level scene_14 loaded")]
+	[InlineData("story_14", "TOUCH", "animation arrowR_ani played on arrowR")]
+	[InlineData("story_15", "AUTO", "level scene_16 loaded")]
+	[InlineData("story_16", "TOUCH", "animation arrowR_ani played on arrowR")]
+	[InlineData("story_17", "AUTO", "level scene_18 loaded")]
+	[InlineData("story_18", "AUTO", "level scene_19 loaded")]
+	public void InRecModeALaterPageWaitsForTheTakeBeforeItTurns(string page, string mode, string turn)
+	{
+		story_1.languageMode = "REC";
+		story_1.playMode = mode;
+		var lines = Run(@"level scene_12
+			add ""Main Camera222"" playaudio
+			add arrowR Animation
+			add page " + page + @"
+			wait 4");
+		Assert.Contains(lines, l => l.StartsWith("log: Couldn't open file"));
+		Assert.DoesNotContain(turn, lines);
+		Assert.Contains(turn, Run("wait 21"));
+	}
+
 	[Fact]
 	public void TheBookEndsAtTheMenu()
 	{

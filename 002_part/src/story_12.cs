@@ -17,7 +17,7 @@ public class story_12 : MonoBehaviour
       story_1.sceneNum = 12;
       audioPlayScript = GameObject.Find("Main Camera222");
       string a = story_1.languageMode;
-      if (a == "KOR") {
+      if (a == "KOR" || a == "REC") {
          timeset = 14;
       }
       else {

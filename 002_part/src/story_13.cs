@@ -21,7 +21,7 @@ public class story_13 : MonoBehaviour {
 				story_1.sceneNum = 13;
 				audioPlayScript = GameObject.Find("Main Camera222");
 				
-				if(story_1.languageMode == "KOR"){timeset = 9;}
+				if(story_1.languageMode == "KOR" || story_1.languageMode == "REC"){timeset = 9;}
 				else if(story_1.languageMode == "ENG"){timeset = 9;}
 				else if(story_1.languageMode == "JAP"){timeset = 9;}
 				

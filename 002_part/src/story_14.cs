@@ -26,7 +26,7 @@ public class story_14 : MonoBehaviour {
 				story_1.sceneNum = 14;
 				audioPlayScript = GameObject.Find("Main Camera222");
 				
-				if(story_1.languageMode == "KOR"){timeset = 12.8f;}
+				if(story_1.languageMode == "KOR" || story_1.languageMode == "REC"){timeset = 12.8f;}
 				else if(story_1.languageMode == "ENG"){timeset = 7f;}
 				else if(story_1.languageMode == "JAP"){timeset = 13.8f;}
 				

@@ -22,7 +22,7 @@ public class story_15 : MonoBehaviour {
 				story_1.sceneNum = 15;
 				audioPlayScript = GameObject.Find("Main Camera222");
 				
-				if(story_1.languageMode == "KOR"){timeset = 19;}
+				if(story_1.languageMode == "KOR" || story_1.languageMode == "REC"){timeset = 19;}
 				else if(story_1.languageMode == "ENG"){timeset = 10;}
 				else if(story_1.languageMode == "JAP"){timeset = 19;}
 				

@@ -26,7 +26,7 @@ public class story_16 : MonoBehaviour
 
         string testString = story_1.languageMode;
 
-        if (testString == "KOR")
+        if (testString == "KOR" || testString == "REC")
             timeset = 23.0f;
         else if (testString == "ENG")
             timeset = 18.0f;

@@ -21,7 +21,7 @@ public class story_17 : MonoBehaviour
 
         string testString = story_1.languageMode;
 
-        if (testString == "KOR")
+        if (testString == "KOR" || testString == "REC")
             timeset = 7.5f;
         else if (testString == "ENG")
             timeset = 6.5f;

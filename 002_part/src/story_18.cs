@@ -22,6 +22,7 @@ public class story_18 : MonoBehaviour {
 
 		switch (story_1.languageMode) {
 		case "KOR":
+		case "REC":
 			timeset = 8;
 			break;
 		case "ENG":
