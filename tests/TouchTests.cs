@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class TouchTests : Play
@@ -42,6 +43,25 @@ public class TouchTests : Play
 			tap mage");
 		Assert.Contains("animation sin6_1 played on sin6", lines);
 		Assert.Equal(3, lines.FindAll(l => l.StartsWith("sound cSound")).Count);
+	}
+
+	[Fact]
+	public void TappingTheSeaTurnsEachFishToItsOwnNextPicture()
+	{
+		story_1.playMode = "TOUCH";
+		Run(@"level scene_15
+			add ""Main Camera"" Camera
+			add fishCube Animation
+			add fishCube2 Animation
+			add fish1 Renderer
+			add fish2 Renderer
+			add sea touchSea2 Renderer
+			set touchSea2.target fish1
+			set touchSea2.target2 fish2
+			frames 1
+			tap sea");
+		Assert.Equal("p1", GameObject.Find("fish1").renderer.material.mainTexture.name);
+		Assert.Equal("p6", GameObject.Find("fish2").renderer.material.mainTexture.name);
 	}
 
 	[Fact]

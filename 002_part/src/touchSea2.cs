@@ -7,6 +7,7 @@ public class touchSea2 : MonoBehaviour {
 	public AudioClip clickSound;
 
 	public int aStep;
+	public int aStep2;
 	public Texture2D p1;
 	public Texture2D p2;
 	public Texture2D p3;
@@ -84,26 +85,26 @@ public class touchSea2 : MonoBehaviour {
 		}
 	}
 	public void fishEvent2(){
-		if(aStep == 0)
+		if(aStep2 == 0)
 		{
 			target2.renderer.material.mainTexture = p6;
-			aStep = 1;
-		}else if(aStep == 1)
+			aStep2 = 1;
+		}else if(aStep2 == 1)
 		{
 			target2.renderer.material.mainTexture = p7;
-			aStep = 2;
-		}else if(aStep == 2)
+			aStep2 = 2;
+		}else if(aStep2 == 2)
 		{
 			target2.renderer.material.mainTexture = p8;
-			aStep = 3;
-		}else if(aStep == 3)
+			aStep2 = 3;
+		}else if(aStep2 == 3)
 		{
 			target2.renderer.material.mainTexture = p9;
-			aStep = 4;
-		}else if(aStep == 4)
+			aStep2 = 4;
+		}else if(aStep2 == 4)
 		{
 			target2.renderer.material.mainTexture = p10;
-			aStep = 0;
+			aStep2 = 0;
 		}
 	}
 }
