@@ -65,15 +65,17 @@ public class TouchTests : Play
 	}
 
 	[Fact]
-	public void TheCanvasAnswersATap()
+	public void TheCanvasTurnsTowardNinetyDegreesOnATap()
 	{
 		story_1.playMode = "TOUCH";
 		var lines = Run(@"level scene_10
 			add ""Main Camera"" Camera
 			add canvas rotation_touch
 			frames 1
-			tap canvas");
+			tap canvas
+			wait 0.2");
 		Assert.Contains(lines, l => l.StartsWith("sound clickSound"));
+		Assert.InRange(GameObject.Find("canvas").transform.rotation.z, 60, 90);
 	}
 
 	[Fact]

@@ -25,13 +25,13 @@ public class rotation_touch : MonoBehaviour {
 		if(goRot){ //90도까지 앞면의 사인이 켜지도록 뒤집는 경우에
 			goTime+=Time.deltaTime; //goTime변수에 시간을 누적한다. 0.25초가 되면 90도까지 회전하게 된다. 
 			if(goTime>=0.25f){ //회전시간이 0.25초가 된 경우
-				transform.rotation=Quaternion.Euler(0,180,goTime*50); //90도까지 회전시킨다.
+				transform.rotation=Quaternion.Euler(0,180,goTime*360); //90도까지 회전시킨다.
 				goRot=false; //90도 회전 판별용 변수 false
 				goTime=0;
 				stopRot=true; //원위치 회전용 판별 변수 true
 			}
 			else{ //회전 중인 경우
-				transform.rotation=Quaternion.Euler(0,180,goTime*50); //회전시킨다.
+				transform.rotation=Quaternion.Euler(0,180,goTime*360); //회전시킨다.
 			}
 		}
 		if(stopRot){ //다시 원위치 시키는 경우에
