@@ -25,6 +25,20 @@ public class TouchTests : Play
 	}
 
 	[Fact]
+	public void InAutoModeTheDogTurnsOnce()
+	{
+		story_1.playMode = "AUTO";
+		var lines = Run(@"level scene_4_5
+			add ""Main Camera"" Camera
+			add mageBody Animation
+			add dog touchDog5 Renderer
+			off magicParticle newObj
+			wait 3");
+		Assert.Single(lines, l => l == "animation mage4_magic played on mageBody");
+		Assert.Equal("dogCube off", lines[lines.Count - 1]);
+	}
+
+	[Fact]
 	public void TheMageAnswersEveryLaterTap()
 	{
 		story_1.playMode = "TOUCH";

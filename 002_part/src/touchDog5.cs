@@ -1,6 +1,6 @@
 /*
- * Triggers the dog transformation. A tap on this object in TOUCH mode, or every frame in any other
- * mode, starts particleMove. That coroutine shows subtitle or narration 4, plays the mage's magic
+ * Triggers the dog transformation. A tap on this object in TOUCH mode, or the first frame in any
+ * other mode, starts particleMove. That coroutine shows subtitle or narration 4, plays the mage's magic
  * animation, resets mage4.mage4Step, flashes the particle, and then swaps dogCube for newObj.
  */
 using UnityEngine;
@@ -23,6 +23,7 @@ public class touchDog5 : MonoBehaviour
 	public GameObject dogCube;
 	
 	public Texture2D fingerOpa;
+	private bool autoPlayed;
 	
 	public void Start () {
 		// In AUTO mode this object's own material shows fingerOpa.
@@ -41,7 +42,11 @@ public class touchDog5 : MonoBehaviour
 		        }
 			}
 		}
-		else StartCoroutine (particleMove());
+		else if (!autoPlayed)
+		{
+			autoPlayed = true;
+			StartCoroutine (particleMove());
+		}
 
 	}
 	
