@@ -1,6 +1,6 @@
 /*
  * Logs each finished file path and each failure message from AudioRecorderAndroidManager, subscribing to
- * both events once the component starts.
+ * both events once the component starts, until it is destroyed.
  */
 using UnityEngine;
 
@@ -11,6 +11,13 @@ public class AudioRecorderEventListener : MonoBehaviour
 	{
 		AudioRecorderAndroidManager.stopRecordingFinishedEvent += audioRecorderDidFinish;
 		AudioRecorderAndroidManager.stopRecordingFailedEvent += audioRecorderFailed;
+	}
+	
+	
+	void OnDestroy()
+	{
+		AudioRecorderAndroidManager.stopRecordingFinishedEvent -= audioRecorderDidFinish;
+		AudioRecorderAndroidManager.stopRecordingFailedEvent -= audioRecorderFailed;
 	}
 	
 	

@@ -238,7 +238,9 @@ public class playaudio : MonoBehaviour
 			audio.Play();
 		};
 
+#if UNITY_ANDROID
         StartCoroutine(AudioRecorderAndroid.loadAudioFileAtPath(file, errAction, clipAction));
+#endif
 	}
 
     // Notifies you when the clip fails to load

@@ -154,6 +154,7 @@ namespace UnityEngine
 		{
 			foreach (var t in transform.children.ToList()) t.gameObject.Destroyed();
 			if (activeInHierarchy) foreach (var b in components.OfType<MonoBehaviour>()) b.Disabled();
+			foreach (var b in components.OfType<MonoBehaviour>().Where(b => b.awoken)) b.Call("OnDestroy");
 			destroyed = true;
 			scene.Remove(this);
 			var p = transform.parent;
