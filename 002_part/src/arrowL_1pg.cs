@@ -39,6 +39,7 @@ public class arrowL_1pg : MonoBehaviour {
 			 && xxDubble == 0)  { //버튼을 클릭하면
 			kor.gameObject.active = false; //한국어글을 출력하지 않는다.
 			eng.gameObject.active = false; //영어글을 출력하지 않는다.
+			jap.gameObject.active = false; //일본어글을 출력하지 않는다.
 			beforeScene.gameObject.active = true; //이전장면 오브젝트를 활성화시킨다
 			xxDubble = 1; //버튼 중복클릭 방지
 		}

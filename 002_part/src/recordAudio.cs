@@ -622,6 +622,7 @@ public class recordAudio : MonoBehaviour {
 		center.gameObject.active=false;
 		button=true;
 		PlayerPrefs.SetInt("FrogPrince"+voiceNum,1);
+		complete.gameObject.active=true;
 		audioPlayScript.SendMessage("Stop");
 	}
 	
