@@ -42,7 +42,7 @@ public class rotation_touch : MonoBehaviour {
 				stopTime=0;
 			}
 			else{ //회전 중인 경우
-				transform.rotation=Quaternion.Euler(0,180,goTime*50); //회전시킨다.
+				transform.rotation=Quaternion.Euler(0,180,90-stopTime*360); //회전시킨다.
 			}
 		}
 	}

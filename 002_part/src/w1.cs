@@ -28,7 +28,7 @@ public class w1 : MonoBehaviour {
 
 	public void Start () {
 
-		gogo="BB";
+		gogo="";
 	
 	}
 	
@@ -73,6 +73,7 @@ public class w1 : MonoBehaviour {
 			{
 				nono_2();
 			}
+			gogo="";
 		}
 
 	}

@@ -30,7 +30,7 @@ public class w2 : MonoBehaviour {
 	
 	public void Start () {
 		
-		gogo="DD";
+		gogo="";
 		
 	}
 	public void Update () {
@@ -70,6 +70,7 @@ public class w2 : MonoBehaviour {
 			{
 				nono_2();
 			}
+			gogo="";
 		}
 		
 	}

@@ -30,7 +30,7 @@ public class w3 : MonoBehaviour {
 	
 	public void Start () {
 		
-		gogo="FF";
+		gogo="";
 		
 	}
 	public void Update () {
@@ -65,6 +65,7 @@ public class w3 : MonoBehaviour {
 				okok_2();
 				ans4.texture=opa;
 			}
+			gogo="";
 		}
 		
 	}

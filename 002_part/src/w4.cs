@@ -31,7 +31,7 @@ public class w4 : MonoBehaviour {
 	
 	public void Start () {
 		
-		gogo="HH";
+		gogo="";
 		
 	}
 	public void Update () {
@@ -62,6 +62,7 @@ public class w4 : MonoBehaviour {
 				StartCoroutine(okok_2() );
 				ans3.texture=opa;
 			}
+			gogo="";
 		}
 
 	}
