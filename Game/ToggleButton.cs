@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -17,17 +16,13 @@ public class ToggleButton : MonoBehaviour
     public virtual void  Update ()
     {
         if ((Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))) {
-            if (toggle) {
-                onToggle(toggle);
-            } else {
-                onToggle(toggle);
-            }
+            onToggle(toggle);
         }
     }
 
-    public virtual void  onToggle ( object toggle  )
+    public virtual void  onToggle ( bool toggle  )
     {
-        if (RuntimeServices.ToBool(toggle)) {
+        if (toggle) {
             guiTexture.texture = Down;
         } else {
             guiTexture.texture = Up;

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -57,10 +56,10 @@ public class quizBtn : MonoBehaviour
         }
     }
 
-    public virtual void  btnActive ( object active  )
+    public virtual void  btnActive ( bool active  )
     {
-        dragBtn.gameObject.active = RuntimeServices.UnboxBoolean(active);
-        blankBtn.gameObject.active = RuntimeServices.UnboxBoolean(active);
-        wordBtn.gameObject.active = RuntimeServices.UnboxBoolean(active);
+        dragBtn.gameObject.active = active;
+        blankBtn.gameObject.active = active;
+        wordBtn.gameObject.active = active;
     }
 }

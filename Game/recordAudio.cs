@@ -507,8 +507,8 @@ public class recordAudio : MonoBehaviour {
 		
 	}
 	
-	public virtual void  reset ( object num  ){
-		 voiceNum=Boo.Lang.Runtime.RuntimeServices.UnboxInt32(num);
+	public virtual void  reset ( int num  ){
+		 voiceNum=num;
 		audioPlayScript.SendMessage("progressOn");
 		sTotal.SetActiveRecursively(false);
 			if(language=="KOR")
@@ -606,7 +606,7 @@ public class recordAudio : MonoBehaviour {
 		}
 	}
 	
-	public virtual IEnumerator  resetChange ( object num  ){
+	public virtual IEnumerator  resetChange ( int num  ){
 		yield return new WaitForSeconds (0.1f);
 		listTotal.SetActiveRecursively(false);
 		List=false;

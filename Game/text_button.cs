@@ -88,8 +88,8 @@ public class text_button : MonoBehaviour {
 	}
 
 	//영어, 한국어, 일본어 버튼을 출력/출력중지하는 메소드
-	public virtual void korEngJap(object onOff) {
-		if(Equals(onOff, true)) 
+	public virtual void korEngJap(bool onOff) {
+		if(onOff) 
 			tOn = "ON"; //영어, 한국어, 일본어 버튼 출력
 		else{ //버튼 출력안함
 			tOn = "OFF"; //영어, 한국어, 일본어 버튼 출력 중지

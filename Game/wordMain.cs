@@ -171,7 +171,7 @@ public class wordMain : MonoBehaviour {
 		
 	}
 	
-	public void reset(object num) {
+	public void reset(int num) {
 		wordPage.guiTexture.texture = (Resources.Load(("word"+num), typeof(Texture2D)) as Texture2D);
 	}
 }
