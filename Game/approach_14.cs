@@ -46,9 +46,8 @@ public class approach_14 : MonoBehaviour {
 			{
 				AudioSource.PlayClipAtPoint(cSound,cam.position);
 
-				var aa = 0f;
 				var cc = fingtexture.renderer.material.color;
-				cc.a = aa;
+				cc.a = 0f;
 				fingtexture.renderer.material.color = cc;
 				
 				if(story_14.pause_scene14 == "PAUSE")
@@ -92,9 +91,8 @@ public class approach_14 : MonoBehaviour {
 			{
 				if(sinCube.transform.position.x < -1)
 				{
-					var ll = -3;
 					var twinkle = GameObject.Find("twinkle14_1").transform.position;
-					twinkle.z = ll;
+					twinkle.z = -3;
 					GameObject.Find("twinkle14_1").transform.position = twinkle;
 					Step ++;
 

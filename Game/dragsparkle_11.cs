@@ -15,9 +15,8 @@ public class dragsparkle_11 : MonoBehaviour
          Destroy(gameObject);
       }
       fingerObj = GameObject.Find("fingerPlane");
-      float a = 0;
       Color targetColor = fingerObj.renderer.material.color;
-      targetColor.a = a;
+      targetColor.a = 0;
       fingerObj.renderer.material.color = targetColor;
       fingerPtcl = GameObject.Find("SparkleFinger");
       markZ = (int)((Camera.main.transform.position.z - fingerObj.transform.position.z));
@@ -42,9 +41,8 @@ public class dragsparkle_11 : MonoBehaviour
         }
         else
         {
-            float b = 0;
             Color targetColor2 = GameObject.Find("fingerTexture").renderer.material.color;
-            targetColor2.a = b;
+            targetColor2.a = 0;
             GameObject.Find("fingerTexture").renderer.material.color = targetColor2;
 
         }
@@ -52,10 +50,9 @@ public class dragsparkle_11 : MonoBehaviour
       if (Input.GetMouseButtonDown(0)) {
          if (isFocused(fingerObj.transform)) {
             moveMode = "ACTION";
-            int a1 = -2;
             Vector3 vect;
             vect = fingerPtcl.transform.position;
-            vect.z = a1;
+            vect.z = -2;
             fingerPtcl.transform.position =vect;
          }
       }
@@ -63,10 +60,9 @@ public class dragsparkle_11 : MonoBehaviour
       if (Input.GetMouseButtonUp(0)) {
          if (moveMode == "ACTION") {
             moveMode = "NORMAL";
-            int a2 = 10;
             Vector3 vect2;
             vect2 = fingerPtcl.transform.position;
-            vect2.z = a2;
+            vect2.z = 10;
             fingerPtcl.transform.position = vect2;
          }
       }

@@ -21,10 +21,9 @@ public class dragsparkle_17 : MonoBehaviour
     public virtual void Start()
     {
         fingerObj = GameObject.Find("fingerPlane");
-        int alpha = 0;
         Color color = fingerObj.renderer.material.color;
-        float num = color.a = (float)alpha;
-        Color value = fingerObj.renderer.material.color = color;
+        color.a = 0;
+        fingerObj.renderer.material.color = color;
 
         fingerPtcl = GameObject.Find("SparkleFinger");
         markZ = (int)(Camera.main.transform.position.z - fingerObj.transform.position.z);
@@ -42,33 +41,28 @@ public class dragsparkle_17 : MonoBehaviour
         {
             if (Step < 1)
             {
-                float xvalue = 3.5f;
-                Vector3 vector = touchMeCube.transform.position;
-                float num = vector.x = xvalue;
-                Transform cubeTransform = touchMeCube.transform;
-                Vector3 value = cubeTransform.position = vector;
+                Vector3 cubePosition = touchMeCube.transform.position;
+                cubePosition.x = 3.5f;
+                touchMeCube.transform.position = cubePosition;
                 Step += 1;
             }
             else
             {
-                int fingerAlpha = 0;
                 Color color = GameObject.Find("fingerTexture").renderer.material.color;
-                float num2 = color.a = (float)fingerAlpha;
-                Color value2 = GameObject.Find("fingerTexture").renderer.material.color = color;
+                color.a = 0;
+                GameObject.Find("fingerTexture").renderer.material.color = color;
             }
         }
 
-        Vector3 vec = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, (float)(-markZ)));
+        Vector3 vec = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, -markZ));
 
         if (Input.GetMouseButtonDown(0))
             if (isFocused(fingerObj.transform))
             {
                 moveMode = "ACTION";
-                int activeZ = -2;
-                Vector3 vector2 = fingerPtcl.transform.position;
-                float num3 = vector2.z = (float)activeZ;
-                Transform ptclTransform = fingerPtcl.transform;
-                Vector3 value3 = ptclTransform.position = vector2;
+                Vector3 ptclPosition = fingerPtcl.transform.position;
+                ptclPosition.z = -2;
+                fingerPtcl.transform.position = ptclPosition;
                 AudioSource.PlayClipAtPoint(tSound, GameObject.Find("Main Camera222").transform.position);
             }
 
@@ -76,11 +70,9 @@ public class dragsparkle_17 : MonoBehaviour
             if (moveMode == "ACTION")
             {
                 moveMode = "NORMAL";
-                int hiddenZ = 10;
-                Vector3 vector3 = fingerPtcl.transform.position;
-                float num4 = vector3.z = (float)hiddenZ;
-                Transform ptclTransform2 = fingerPtcl.transform;
-                Vector3 value4 = ptclTransform2.position = vector3;
+                Vector3 ptclPosition = fingerPtcl.transform.position;
+                ptclPosition.z = 10;
+                fingerPtcl.transform.position = ptclPosition;
             }
 
         if (moveMode == "ACTION")

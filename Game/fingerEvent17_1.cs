@@ -21,10 +21,9 @@ public class fingerEvent17_1 : MonoBehaviour
                 AudioSource.PlayClipAtPoint(cSound1, GameObject.Find("Main Camera222").transform.position);
                 StartCoroutine_Auto(delayAni());
                 float newX = transform.position.x + 100;
-                Vector3 vector = transform.position;
-                float num = vector.x = newX;
-                Vector3 newPosition = vector;
-                Vector3 value = transform.position = newPosition;
+                Vector3 newPosition = transform.position;
+                newPosition.x = newX;
+                transform.position = newPosition;
             }
             
     }

@@ -15,9 +15,8 @@ public class fireworks_18 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		fingerObj = GameObject.Find("fingerPlane");
-		float a = 0;
 		Color c = fingerObj.renderer.material.color;
-		c.a = a;
+		c.a = 0;
 		fingerObj.renderer.material.color = c;
 		markZ = (int)(Camera.main.transform.position.z - fingerObj.transform.position.z);
 		AudioSource.PlayClipAtPoint(fSound, GameObject.Find("Main Camera222").transform.position + new Vector3(0, 0, -1));
@@ -81,33 +80,26 @@ public class fireworks_18 : MonoBehaviour {
 			yp.y = y;
 			clone.transform.position = yp;
 			
-			int z = 0;
 			Vector3 zp;
 			zp = clone.transform.position;
-			zp.z = z;
+			zp.z = 0;
 			clone.transform.position = zp;
 		} 
 		else 
 		{
-			var touch_x = pos.x;
-
 			Vector3 p_x;
 			p_x = clone.transform.position;
-			p_x.x = touch_x;
+			p_x.x = pos.x;
 			clone.transform.position = p_x;
-
-			var touch_y = pos.y;
 
 			Vector3 p_y;
 			p_y = clone.transform.position;
-			p_y.y = touch_y;
+			p_y.y = pos.y;
 			clone.transform.position = p_y;
-
-			var touch_z = 0;
 
 			Vector3 p_z;
 			p_z = clone.transform.position;
-			p_z.z = touch_z;
+			p_z.z = 0;
 			clone.transform.position = p_z;
 		}
 		clone.tag = "Finish";

@@ -36,9 +36,8 @@ public class halfheel_15 : MonoBehaviour {
 			{	
 				fingtexture.gameObject.active = true;
 				story_15.pause_scene15 = "PAUSE";
-				var ll = -3.5f;
 				var twinkle = GameObject.Find("twinkle15_2").transform.position;
-				twinkle.z = ll;
+				twinkle.z = -3.5f;
 				GameObject.Find("twinkle15_2").transform.position = twinkle;
 			}
 			
@@ -50,9 +49,8 @@ public class halfheel_15 : MonoBehaviour {
 				AudioSource.PlayClipAtPoint(cSound,cam.position);
 				StartCoroutine(sisAllAni());
 				
-				var aa = 0f;
 				var bb = fingtexture.renderer.material.color;
-				bb.a = aa;
+				bb.a = 0f;
 				fingtexture.renderer.material.color = bb;
 
 				StartCoroutine(getOutHeel(sin));
@@ -61,9 +59,8 @@ public class halfheel_15 : MonoBehaviour {
 				
 			}
 		}else if (story_1.playMode == "AUTO" && Step < 1 && timecount > timecs){	
-				var ll = -3.5f;
 				var twinkle = GameObject.Find("twinkle15_2").transform.position;
-				twinkle.z = ll;
+				twinkle.z = -3.5f;
 				GameObject.Find("twinkle15_2").transform.position = twinkle;
 				StartCoroutine(getOutHeel(sin));
 				Step ++;
@@ -89,9 +86,8 @@ public class halfheel_15 : MonoBehaviour {
 
 			yield return new WaitForSeconds(1.1f);
 
-			var aa = 0;
 			var bb = GameObject.Find("sinPocket").renderer.material.color;
-			bb.a = aa;
+			bb.a = 0;
 			GameObject.Find("sinPocket").renderer.material.color = bb;
 	}
 

@@ -34,10 +34,9 @@ public class horse17 : MonoBehaviour
     public virtual System.Collections.IEnumerator horseMov()
     {
         float newX = transform.position.x + 100;
-        Vector3 vector = transform.position;
-        float num = vector.x = newX;
-        Vector3 newPosition = vector;
-        Vector3 value = transform.position = newPosition;
+        Vector3 newPosition = transform.position;
+        newPosition.x = newX;
+        transform.position = newPosition;
         AudioSource.PlayClipAtPoint(cSound1, GameObject.Find("Main Camera222").transform.position);
         yield return new WaitForSeconds(0.3f);
         AudioSource.PlayClipAtPoint(cSound, GameObject.Find("Main Camera222").transform.position);

@@ -19,10 +19,9 @@ public class magic_16 : MonoBehaviour
 
         string testString = story_1.languageMode;
 
-        int alpha = 0;
         Color color = GameObject.Find("witch").renderer.material.color;
-        float num = color.a = (float)alpha;
-        Color value = GameObject.Find("witch").renderer.material.color = color;
+        color.a = 0;
+        GameObject.Find("witch").renderer.material.color = color;
         fingtexture.gameObject.active = false;
         magic.gameObject.active = false;
 
@@ -69,10 +68,9 @@ public class magic_16 : MonoBehaviour
                         if (isFocused(witch))
                         {
                             AudioSource.PlayClipAtPoint(cSound, Main_Camera222.position);
-                            int fingAlpha = 0;
                             Color color = fingtexture.renderer.material.color;
-                            float num = color.a = (float)fingAlpha;
-                            Color value = fingtexture.renderer.material.color = color;
+                            color.a = 0;
+                            fingtexture.renderer.material.color = color;
 
                             if (story_16.pause_scene16 == "PAUSE")
                                 story_16.pause_scene16 = "PLAY";
@@ -135,27 +133,22 @@ public class magic_16 : MonoBehaviour
     public virtual System.Collections.IEnumerator particleAction()
     {
         yield return new WaitForSeconds(0.3f);
-        int nearZ = -5;
-        Vector3 vector2 = GameObject.Find("SparkleMagic").transform.position;
-        float num2 = vector2.z = (float)nearZ;
-        Transform sparkleTransform = GameObject.Find("SparkleMagic").transform;
-        Vector3 value2 = sparkleTransform.position = vector2;
+        Vector3 sparklePosition = GameObject.Find("SparkleMagic").transform.position;
+        sparklePosition.z = -5;
+        GameObject.Find("SparkleMagic").transform.position = sparklePosition;
         yield return new WaitForSeconds(0.5f);
-        int farZ = 10;
-        Vector3 vector3 = GameObject.Find("SparkleMagic").transform.position;
-        float num3 = vector3.z = (float)farZ;
-        Transform sparkleTransform2 = GameObject.Find("SparkleMagic").transform;
-        Vector3 value3 = sparkleTransform2.position = vector3;
+        sparklePosition = GameObject.Find("SparkleMagic").transform.position;
+        sparklePosition.z = 10;
+        GameObject.Find("SparkleMagic").transform.position = sparklePosition;
     }
 
     public virtual System.Collections.IEnumerator popWitch()
     {
         StartCoroutine_Auto(popAction());
         yield return new WaitForSeconds(1.0f);
-        int witchAlpha = 1;
-        Color color1 = GameObject.Find("witch").renderer.material.color;
-        float num4 = color1.a = (float)witchAlpha;
-        Color value4 = GameObject.Find("witch").renderer.material.color = color1;
+        Color color = GameObject.Find("witch").renderer.material.color;
+        color.a = 1;
+        GameObject.Find("witch").renderer.material.color = color;
     }
 
 

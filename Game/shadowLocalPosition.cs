@@ -4,6 +4,6 @@ using UnityEngine;
 public class shadowLocalPosition : MonoBehaviour {
 
 	public void Update () {
-		float tempFloat=-3.729156f;Vector3 tempPos=transform.position;tempPos.y=tempFloat;transform.position=tempPos;
+		Vector3 tempPos=transform.position;tempPos.y=-3.729156f;transform.position=tempPos;
 	}
 }

@@ -47,18 +47,14 @@ public class touchheart_19 : MonoBehaviour {
 		p.x = xpos;
 		clone.transform.position = p;
 		
-		var ypos = 1.5f;
-		
 		Vector3 y;
 		y = clone.transform.position;
-		y.y = ypos;
+		y.y = 1.5f;
 		clone.transform.position = y;
-		
-		var zpos = -1.5f;
 		
 		Vector3 z;
 		z = clone.transform.position;
-		z.z = zpos;
+		z.z = -1.5f;
 		clone.transform.position = z;
 		
 		clone.tag = "Player";
@@ -90,10 +86,9 @@ public class touchheart_19 : MonoBehaviour {
 					GameObject clone;
 					clone = Instantiate (popSp, obj.transform.position, obj.transform.rotation) as GameObject;
 					
-					var bowbomx = -1;
 					Vector3 y;
 					y = clone.transform.position;
-					y.z = bowbomx;
+					y.z = -1;
 					clone.transform.position = y;
 					
 					clone.tag = "Finish";

@@ -48,16 +48,14 @@ public class touchheel_12 : MonoBehaviour {
 	//----------------------------------------------------------------------
 	public IEnumerator particleAction(){
 
-		var lh = -2;
 		var twinkle = GameObject.Find("twinkle12_1").transform.position;
-		twinkle.z = lh;
+		twinkle.z = -2;
 		GameObject.Find("twinkle12_1").transform.position = twinkle;
 
 		yield return new WaitForSeconds(1);
 
-		var lh2 = 0;
 		twinkle = GameObject.Find("twinkle12_1").transform.position;
-		twinkle.z = lh2;
+		twinkle.z = 0;
 		GameObject.Find("twinkle12_1").transform.position = twinkle;
 	}
 
@@ -66,14 +64,12 @@ public class touchheel_12 : MonoBehaviour {
 	
 		if(GameObject.Find("twinkle12_1").transform.position.z < -1)
 		{
-			var aa = 0.3f;
 			var ca = obj.renderer.material.color;
-			ca.a = aa;
+			ca.a = 0.3f;
 			obj.renderer.material.color = ca;
 		}else{
-			var bb = 0;
 			var cb = obj.renderer.material.color;
-			cb.a = bb;
+			cb.a = 0;
 			obj.renderer.material.color = cb;
 		}
 	}

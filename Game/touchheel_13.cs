@@ -64,16 +64,14 @@ public class touchheel_13 : MonoBehaviour {
 		
 		oo.gameObject.active = true;
 		
-		var aa = -3.5f;
 		var sinHeel = GameObject.Find("twinkle"+tw+"_1").transform.position;
-		sinHeel.z = aa;
+		sinHeel.z = -3.5f;
 		GameObject.Find("twinkle"+tw+"_1").transform.position = sinHeel;
 
 		yield return new WaitForSeconds(2);
 		
-		var lh = 5;
 		sinHeel = GameObject.Find("twinkle"+tw+"_1").transform.position;
-		sinHeel.z = lh;
+		sinHeel.z = 5;
 		GameObject.Find("twinkle"+tw+"_1").transform.position = sinHeel;
 
 		oo.gameObject.active = false;
@@ -84,74 +82,62 @@ public class touchheel_13 : MonoBehaviour {
 
 			xx.gameObject.active = true;
 
-			var aa = 0;
 			var ca = obj.renderer.material.color;
-			ca.a = aa;
+			ca.a = 0;
 			obj.renderer.material.color = ca;
 
-			var ab = 1f;
 			var cb = GameObject.Find("heel22").renderer.material.color;
-			cb.a = ab;
+			cb.a = 1f;
 			GameObject.Find("heel22").renderer.material.color = cb;
 
 			yield return new WaitForSeconds(0.2f);
 
-			var ac = 1f;
 			var cc = obj.renderer.material.color;
-			cc.a = ac;
+			cc.a = 1f;
 			obj.renderer.material.color = cc;
 			
-			var ad = 0;
 			var cd = GameObject.Find("heel22").renderer.material.color;
-			cd.a = ad;
+			cd.a = 0;
 			GameObject.Find("heel22").renderer.material.color = cd;
 			
 			yield return new WaitForSeconds(0.2f);
 
-			var ae = 0;
 			var ce = obj.renderer.material.color;
-			ce.a = ae;
+			ce.a = 0;
 			obj.renderer.material.color = ce;
 			
-			var af = 1f;
 			var cf = GameObject.Find("heel22").renderer.material.color;
-			cf.a = af;
+			cf.a = 1f;
 			GameObject.Find("heel22").renderer.material.color = cf;
 			
 			yield return new WaitForSeconds(0.2f);
 			
-			var ag = 1f;
 			var cg = obj.renderer.material.color;
-			cg.a = ag;
+			cg.a = 1f;
 			obj.renderer.material.color = cg;
 			
-			var ah = 0;
 			var ch = GameObject.Find("heel22").renderer.material.color;
-			ch.a = ah;
+			ch.a = 0;
 			GameObject.Find("heel22").renderer.material.color = ch;
 			
 			yield return new WaitForSeconds(0.2f);
 			
-			var ai = 1f;
 			var ci = obj.renderer.material.color;
-			ci.a = ai;
+			ci.a = 1f;
 			obj.renderer.material.color = ci;
 			
-			var aj = 0;
 			var cj = GameObject.Find("heel22").renderer.material.color;
-			cj.a = aj;
+			cj.a = 0;
 			GameObject.Find("heel22").renderer.material.color = cj;
 			
 			yield return new WaitForSeconds(0.2f);
 			
-			var ak = 1f;
 			var ck = obj.renderer.material.color;
-			ck.a = ak;
+			ck.a = 1f;
 			obj.renderer.material.color = ck;
 			
-			var ba = 0;
 			var cl = GameObject.Find("heel22").renderer.material.color;
-			cl.a = ba;
+			cl.a = 0;
 			GameObject.Find("heel22").renderer.material.color = cl;
 
 			xx.gameObject.active = false;

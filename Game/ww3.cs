@@ -46,15 +46,13 @@ public class ww3 : MonoBehaviour {
 		if(qNum3 == 2){
 		
 		
-			var a = 0.4383292f;
 			var pos1 = inBtn.transform.position;
-			pos1.x = a;
+			pos1.x = 0.4383292f;
 			inBtn.transform.position = pos1;
 			
 			
-			var b = 0.5418463f;
 			var pos2 = onBtn.transform.position;
-			pos2.x = b;
+			pos2.x = 0.5418463f;
 			onBtn.transform.position = pos2;
 			
 			
@@ -67,14 +65,12 @@ public class ww3 : MonoBehaviour {
 		if(qNum3 == 3){
 		
 		
-		var c = 0.3618412f;
 			var pos3 = inBtn.transform.position;
-			pos3.x = c;
+			pos3.x = 0.3618412f;
 			inBtn.transform.position = pos3;
 			
-			var d = 0.4709564f;
 			var pos4 = onBtn.transform.position;
-			pos4.x = d;
+			pos4.x = 0.4709564f;
 			onBtn.transform.position = pos4;
 			
 		target.guiTexture.texture = s3;
