@@ -29,7 +29,7 @@ public class fireworks_18 : MonoBehaviour {
 		var time = Mathf.Round(timecount*10)/30;
 		
 
-		if (! (time <= timelock) ) {
+		if (time > timelock) {
 			if (time % 1 == 0) {
 				newItemClone(firews.transform.position);
 				timelock = time;
@@ -45,7 +45,7 @@ public class fireworks_18 : MonoBehaviour {
 		if (Input.GetMouseButtonDown (0)) {
 			if(isFocused(fingerObj.transform)) 
 			{
-				if(!(time <= touchtimelock))
+				if(time > touchtimelock)
 				{
 					Vector3 touches = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, -markZ));
 					newItemClone(touches);
@@ -117,7 +117,7 @@ public class fireworks_18 : MonoBehaviour {
 				float cuttime = 0;
 				if(float.TryParse(holeName, out cuttime))
 				{
-					if (! (cuttime > timecount - 1.5f)) {
+					if (cuttime <= timecount - 1.5f) {
 						Destroy(obj);
 					}
 				}

@@ -1,14 +1,6 @@
-using System;
-[Serializable()]
-public class mabuClick : UnityEngine.MonoBehaviour
+using UnityEngine;
+
+[System.Serializable]
+public class mabuClick : MonoBehaviour
 {
-	public mabuClick():base()
-	{
-		return;
-	}
-	
-	public virtual void Main()
-	{
-		return;
-	}
 }

@@ -40,7 +40,7 @@ public class story_18 : MonoBehaviour {
 			aTimer += Time.deltaTime;
 		}
 
-		if (!(aTimer <= 1) && aStep == 0) {
+		if (aTimer > 1 && aStep == 0) {
 			if (story_1.languageMode == "KOR") {
 				say_18_kor.gameObject.active = true;
 			}
@@ -58,7 +58,7 @@ public class story_18 : MonoBehaviour {
 			aStep = 1;
 		}
 
-		if (!(aTimer <= timeset)) {
+		if (aTimer > timeset) {
 			if (story_1.playMode == "AUTO") {
 				Application.LoadLevel("scene_19");
 			}

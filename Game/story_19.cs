@@ -40,7 +40,7 @@ public class story_19 : MonoBehaviour {
 			aTimer += Time.deltaTime;
 		}
 
-		if (!(aTimer <= 1) && aStep == 0) {
+		if (aTimer > 1 && aStep == 0) {
 			if (story_1.languageMode == "KOR") {
 				say_19_kor.gameObject.active = true;
 			}

@@ -31,7 +31,7 @@ public class story_20 : MonoBehaviour {
 						aTimer += Time.deltaTime;
 				}
 				
-				if(!(aTimer <= 1) && aStep == 0)
+				if(aTimer > 1 && aStep == 0)
 				{
 						if(story_1.languageMode == "KOR")
 						{
@@ -53,7 +53,7 @@ public class story_20 : MonoBehaviour {
 						aStep = 1;
 				}
 				
-				if(!(aTimer <= 17))
+				if(aTimer > 17)
 				{
 						if(story_1.playMode == "AUTO" && aStep == 1)
 						{
@@ -69,12 +69,12 @@ public class story_20 : MonoBehaviour {
 								aStep = 2;
 						}
 				}
-				if(!(aTimer <= 20) && story_1.playMode == "AUTO" && aStep == 2)
+				if(aTimer > 20 && story_1.playMode == "AUTO" && aStep == 2)
 				{
 						GameObject.Find("theEnd").animation.Play("ending");
 						aStep = 3;
 				}
-				if(!(aTimer <= 24) && story_1.playMode == "AUTO")
+				if(aTimer > 24 && story_1.playMode == "AUTO")
 				{
 						Destroy(GameObject.Find("BGM"));
 						Application.LoadLevel("main_menu");

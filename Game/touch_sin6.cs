@@ -1,52 +1,49 @@
 using System;
 using System.Collections;
-[Serializable()]
-public class touch_sin6 : UnityEngine.MonoBehaviour
+using UnityEngine;
+
+[Serializable]
+public class touch_sin6 : MonoBehaviour
 {
-	public UnityEngine.GameObject particleStart;
+	public GameObject particleStart;
 	
-	public UnityEngine.Texture2D unit1;
+	public Texture2D unit1;
 	
-	public UnityEngine.Texture2D unit2;
+	public Texture2D unit2;
 	
-	public UnityEngine.Texture2D unit3;
+	public Texture2D unit3;
 	
-	public UnityEngine.Texture2D unit4;
+	public Texture2D unit4;
 	
-	public UnityEngine.Texture2D unit5;
+	public Texture2D unit5;
 	
-	public UnityEngine.Texture2D sUnit1;
+	public Texture2D sUnit1;
 	
-	public UnityEngine.Texture2D sUnit2;
+	public Texture2D sUnit2;
 	
-	public UnityEngine.Texture2D sUnit3;
+	public Texture2D sUnit3;
 	
-	public UnityEngine.Texture2D sUnit4;
+	public Texture2D sUnit4;
 	
-	public UnityEngine.Texture2D sUnit5;
+	public Texture2D sUnit5;
 	
-	public UnityEngine.Texture2D sUnit6;
+	public Texture2D sUnit6;
 	
-	public UnityEngine.Texture2D sUnit7;
+	public Texture2D sUnit7;
 	
-	public UnityEngine.Texture2D sUnit8;
+	public Texture2D sUnit8;
 	
-	public UnityEngine.Texture2D sUnit9;
+	public Texture2D sUnit9;
 	
-	public UnityEngine.AudioClip cSound;
+	public AudioClip cSound;
 	
-	[NonSerialized()]
+	[NonSerialized]
 	public static bool changeStart;
 	
 	private int aStep;
 	
-	[NonSerialized()]
-	public static string sin6Move;
-	
-	public touch_sin6():base()
-	{
-		return;
-	}
+	[NonSerialized]
+	public static string sin6Move = "NORMAL";
 	
 	public virtual void Start()
 	{
@@ -57,44 +54,44 @@ public class touch_sin6 : UnityEngine.MonoBehaviour
 	
 	public virtual void reRotate()
 	{
-		this.animation.Play("rotating_3");
+		animation.Play("rotating_3");
 	}
 	
 	public virtual void Update()
 	{
-		if (changeStart && 0==aStep)
+		if (changeStart && aStep == 0)
 		{
-			this.particleStart.gameObject.active = true;
-			this.animation.Play("sin6_1");
+			particleStart.gameObject.active = true;
+			animation.Play("sin6_1");
 			aStep = 1;
 		}
-		UnityEngine.Transform cameraObj = UnityEngine.GameObject.Find("Main Camera222").transform;
-		if ("SUPER"==sin6Move)
+		Transform cameraObj = GameObject.Find("Main Camera222").transform;
+		if (sin6Move == "SUPER")
 		{
-			if ("TOUCH"==story_1.playMode)
+			if (story_1.playMode == "TOUCH")
 			{
-				if (2==aStep)
+				if (aStep == 2)
 				{
-					if (UnityEngine.Input.GetMouseButtonDown(0))
+					if (Input.GetMouseButtonDown(0))
 					{
-						if (this.isFocused(this.transform))
+						if (isFocused(transform))
 						{
-							UnityEngine.AudioSource.PlayClipAtPoint(this.cSound, cameraObj.position);
-							this.StartCoroutine_Auto(this.secondChange());
-							UnityEngine.GameObject.Find("sinBody").animation.Play("jh2_jump");
+							AudioSource.PlayClipAtPoint(cSound, cameraObj.position);
+							StartCoroutine_Auto(secondChange());
+							GameObject.Find("sinBody").animation.Play("jh2_jump");
 						}
 					}
 				}
 			}
 		}
-		else if ("TOUCH"==story_1.playMode)
+		else if (story_1.playMode == "TOUCH")
 		{
-			if (UnityEngine.Input.GetMouseButtonDown(0))
+			if (Input.GetMouseButtonDown(0))
 			{
-				if (this.isFocused(this.transform))
+				if (isFocused(transform))
 				{
-					UnityEngine.AudioSource.PlayClipAtPoint(this.cSound, cameraObj.position);
-					UnityEngine.GameObject.Find("sinBody").animation.Play("sin6_2");
+					AudioSource.PlayClipAtPoint(cSound, cameraObj.position);
+					GameObject.Find("sinBody").animation.Play("sin6_2");
 				}
 			}
 		}
@@ -102,110 +99,100 @@ public class touch_sin6 : UnityEngine.MonoBehaviour
 	
 	public virtual IEnumerator firstChange()
 	{
-		UnityEngine.GameObject.Find("bg_magic").animation.Play("magic6_1");
-		this.renderer.material.mainTexture = this.unit1;
-		yield return new UnityEngine.WaitForSeconds(0.2f);
-		this.renderer.material.mainTexture = this.unit2;
-		yield return new UnityEngine.WaitForSeconds(0.4f);
-		this.renderer.material.mainTexture = this.unit3;
-		yield return new UnityEngine.WaitForSeconds(0.5f);
-		this.renderer.material.mainTexture = this.unit4;
-		yield return new UnityEngine.WaitForSeconds(0.2f);
-		this.renderer.material.mainTexture = this.unit5;
-		yield return new UnityEngine.WaitForSeconds(0.1f);
-		this.renderer.material.mainTexture = this.sUnit7;
-		yield return new UnityEngine.WaitForSeconds(0.1f);
-		this.renderer.material.mainTexture = this.sUnit8;
-		yield return new UnityEngine.WaitForSeconds(0.1f);
-		this.renderer.material.mainTexture = this.sUnit9;
-		yield return new UnityEngine.WaitForSeconds(0.1f);
-		this.renderer.material.mainTexture = this.sUnit1;
-		yield return new UnityEngine.WaitForSeconds(0.05f);
-		this.renderer.material.mainTexture = this.sUnit2;
-		yield return new UnityEngine.WaitForSeconds(0.05f);
-		this.renderer.material.mainTexture = this.sUnit3;
-		yield return new UnityEngine.WaitForSeconds(0.05f);
-		this.renderer.material.mainTexture = this.sUnit4;
-		yield return new UnityEngine.WaitForSeconds(0.05f);
-		this.renderer.material.mainTexture = this.sUnit5;
-		yield return new UnityEngine.WaitForSeconds(0.05f);
-		this.renderer.material.mainTexture = this.sUnit7;
-		yield return new UnityEngine.WaitForSeconds(0.05f);
-		this.renderer.material.mainTexture = this.sUnit8;
-		yield return new UnityEngine.WaitForSeconds(0.05f);
-		this.renderer.material.mainTexture = this.sUnit9;
-		yield return new UnityEngine.WaitForSeconds(0.03f);
-		this.renderer.material.mainTexture = this.sUnit1;
-		yield return new UnityEngine.WaitForSeconds(0.03f);
-		this.renderer.material.mainTexture = this.sUnit2;
-		yield return new UnityEngine.WaitForSeconds(0.03f);
-		this.renderer.material.mainTexture = this.sUnit3;
-		yield return new UnityEngine.WaitForSeconds(0.02f);
-		this.renderer.material.mainTexture = this.sUnit4;
-		yield return new UnityEngine.WaitForSeconds(0.02f);
-		this.renderer.material.mainTexture = this.sUnit5;
-		yield return new UnityEngine.WaitForSeconds(0.02f);
-		this.renderer.material.mainTexture = this.sUnit7;
-		yield return new UnityEngine.WaitForSeconds(0.02f);
-		this.renderer.material.mainTexture = this.sUnit8;
-		yield return new UnityEngine.WaitForSeconds(0.01f);
-		this.renderer.material.mainTexture = this.sUnit9;
-		yield return new UnityEngine.WaitForSeconds(0.01f);
-		this.renderer.material.mainTexture = this.sUnit1;
-		yield return new UnityEngine.WaitForSeconds(((float)1));
-		this.particleStart.gameObject.active = false;
+		GameObject.Find("bg_magic").animation.Play("magic6_1");
+		renderer.material.mainTexture = unit1;
+		yield return new WaitForSeconds(0.2f);
+		renderer.material.mainTexture = unit2;
+		yield return new WaitForSeconds(0.4f);
+		renderer.material.mainTexture = unit3;
+		yield return new WaitForSeconds(0.5f);
+		renderer.material.mainTexture = unit4;
+		yield return new WaitForSeconds(0.2f);
+		renderer.material.mainTexture = unit5;
+		yield return new WaitForSeconds(0.1f);
+		renderer.material.mainTexture = sUnit7;
+		yield return new WaitForSeconds(0.1f);
+		renderer.material.mainTexture = sUnit8;
+		yield return new WaitForSeconds(0.1f);
+		renderer.material.mainTexture = sUnit9;
+		yield return new WaitForSeconds(0.1f);
+		renderer.material.mainTexture = sUnit1;
+		yield return new WaitForSeconds(0.05f);
+		renderer.material.mainTexture = sUnit2;
+		yield return new WaitForSeconds(0.05f);
+		renderer.material.mainTexture = sUnit3;
+		yield return new WaitForSeconds(0.05f);
+		renderer.material.mainTexture = sUnit4;
+		yield return new WaitForSeconds(0.05f);
+		renderer.material.mainTexture = sUnit5;
+		yield return new WaitForSeconds(0.05f);
+		renderer.material.mainTexture = sUnit7;
+		yield return new WaitForSeconds(0.05f);
+		renderer.material.mainTexture = sUnit8;
+		yield return new WaitForSeconds(0.05f);
+		renderer.material.mainTexture = sUnit9;
+		yield return new WaitForSeconds(0.03f);
+		renderer.material.mainTexture = sUnit1;
+		yield return new WaitForSeconds(0.03f);
+		renderer.material.mainTexture = sUnit2;
+		yield return new WaitForSeconds(0.03f);
+		renderer.material.mainTexture = sUnit3;
+		yield return new WaitForSeconds(0.02f);
+		renderer.material.mainTexture = sUnit4;
+		yield return new WaitForSeconds(0.02f);
+		renderer.material.mainTexture = sUnit5;
+		yield return new WaitForSeconds(0.02f);
+		renderer.material.mainTexture = sUnit7;
+		yield return new WaitForSeconds(0.02f);
+		renderer.material.mainTexture = sUnit8;
+		yield return new WaitForSeconds(0.01f);
+		renderer.material.mainTexture = sUnit9;
+		yield return new WaitForSeconds(0.01f);
+		renderer.material.mainTexture = sUnit1;
+		yield return new WaitForSeconds(1);
+		particleStart.gameObject.active = false;
 		aStep = 2;
-		if (!("TOUCH"==story_1.playMode))
+		if (story_1.playMode != "TOUCH")
 		{
-			yield return new UnityEngine.WaitForSeconds(((float)7));
-			UnityEngine.Application.LoadLevel("scene_7");
+			yield return new WaitForSeconds(7);
+			Application.LoadLevel("scene_7");
 		}
 		else
 		{
-			yield return new UnityEngine.WaitForSeconds(((float)6));
-			UnityEngine.GameObject.Find("arrowR").animation.Play("arrowR_ani");
+			yield return new WaitForSeconds(6);
+			GameObject.Find("arrowR").animation.Play("arrowR_ani");
 		}
 	}
 	
 	public virtual IEnumerator secondChange()
 	{
-		yield return new UnityEngine.WaitForSeconds(0.04f);
-		this.renderer.material.mainTexture = this.sUnit2;
-		yield return new UnityEngine.WaitForSeconds(0.04f);
-		this.renderer.material.mainTexture = this.sUnit3;
-		yield return new UnityEngine.WaitForSeconds(0.03f);
-		this.renderer.material.mainTexture = this.sUnit4;
-		yield return new UnityEngine.WaitForSeconds(0.03f);
-		this.renderer.material.mainTexture = this.sUnit5;
-		yield return new UnityEngine.WaitForSeconds(0.03f);
-		this.renderer.material.mainTexture = this.sUnit7;
-		yield return new UnityEngine.WaitForSeconds(0.03f);
-		this.renderer.material.mainTexture = this.sUnit8;
-		yield return new UnityEngine.WaitForSeconds(0.02f);
-		this.renderer.material.mainTexture = this.sUnit9;
-		yield return new UnityEngine.WaitForSeconds(0.02f);
-		this.renderer.material.mainTexture = this.sUnit1;
+		yield return new WaitForSeconds(0.04f);
+		renderer.material.mainTexture = sUnit2;
+		yield return new WaitForSeconds(0.04f);
+		renderer.material.mainTexture = sUnit3;
+		yield return new WaitForSeconds(0.03f);
+		renderer.material.mainTexture = sUnit4;
+		yield return new WaitForSeconds(0.03f);
+		renderer.material.mainTexture = sUnit5;
+		yield return new WaitForSeconds(0.03f);
+		renderer.material.mainTexture = sUnit7;
+		yield return new WaitForSeconds(0.03f);
+		renderer.material.mainTexture = sUnit8;
+		yield return new WaitForSeconds(0.02f);
+		renderer.material.mainTexture = sUnit9;
+		yield return new WaitForSeconds(0.02f);
+		renderer.material.mainTexture = sUnit1;
 	}
 	
-	public virtual bool isFocused(UnityEngine.Transform obj)
+	public virtual bool isFocused(Transform obj)
 	{
-		UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
-		bool myTest = false;
-		UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
-		if (UnityEngine.Physics.Raycast(ray, out hit, float.PositiveInfinity))
+		RaycastHit hit = new RaycastHit();
+		bool focused = false;
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if (Physics.Raycast(ray, out hit, float.PositiveInfinity))
 		{
-			myTest = (UnityEngine.Object)hit.transform == (UnityEngine.Object)obj;
+			focused = hit.transform == obj;
 		}
-		return myTest;
-	}
-	
-	public virtual void Main()
-	{
-		return;
-	}
-	
-	static touch_sin6()
-	{
-		sin6Move = "NORMAL";
+		return focused;
 	}
 }

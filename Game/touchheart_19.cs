@@ -20,7 +20,7 @@ public class touchheart_19 : MonoBehaviour {
 
 		translateHeart (1);
 
-		if (! (time <= timelock) ) {
+		if (time > timelock) {
 			if (time % 1.5 == 0) 
 			{
 				newHeart();
@@ -69,7 +69,7 @@ public class touchheart_19 : MonoBehaviour {
 		clone = GameObject.FindGameObjectsWithTag ("Player");
 		if (clone != null) {
 			foreach (GameObject obj in clone) {
-				if (! (obj.transform.position.z <= -10) ) 
+				if (obj.transform.position.z > -10) 
 				{
 					obj.transform.Translate (Vector3.up * speed * Time.deltaTime);
 				}
@@ -110,7 +110,7 @@ public class touchheart_19 : MonoBehaviour {
 			float cuttime = 0;
 			if(float.TryParse(holeName, out cuttime))
 			{
-				if (! (cuttime > timecount - 1) ) {
+				if (cuttime <= timecount - 1) {
 					Destroy(obj);
 				} 
 			}
@@ -124,7 +124,7 @@ public class touchheart_19 : MonoBehaviour {
 			float cuttime = 0;
 			if(float.TryParse(holeName, out cuttime))
 			{
-				if (! (cuttime > timecount - 5) ) {
+				if (cuttime <= timecount - 5) {
 					Destroy(obj);
 				}
 			}
