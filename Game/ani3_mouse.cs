@@ -5,6 +5,4 @@ public class ani3_mouse : MonoBehaviour {
     public virtual void aniPlay () {
         GameObject.Find("mouseCube").animation.Play("mouse3_2");
     }
-    public virtual void Main () {
-    }
 }

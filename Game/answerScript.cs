@@ -12,8 +12,6 @@ public class answerScript : MonoBehaviour {
 	public string type;
 	public AudioClip okSound;
 	public AudioClip noSound;
-	public answerScript() {
-	}
 	public virtual void Start() {
 		destroyUnit = "NORMAL";
 		liveAnswer = null;

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class d1_a1_textBlue : MonoBehaviour {
-	public d1_a1_textBlue() {
-	}
 	public virtual void Update() {
 		guiText.material.color = Color.blue;
 	}

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class d1_a3 : MonoBehaviour {
-	public d1_a3() {
-	}
 	public virtual void Update() {
 		guiText.material.color = Color.black;
 		guiText.text = "No, She is crying";

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class dragQuizRandomNum : MonoBehaviour {
-	public dragQuizRandomNum() {
-	}
 	public virtual void Start() {
 	}
 	public virtual void Update() {

@@ -90,8 +90,4 @@ public class dragsparkle_17 : MonoBehaviour
             : false;
         return result;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -39,6 +39,4 @@ public class fingerClickEvent : MonoBehaviour {
             activeObj.gameObject.SetActiveRecursively(true);
         }
     }
-    public virtual void Main () {
-    }
 }

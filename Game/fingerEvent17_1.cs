@@ -52,8 +52,4 @@ public class fingerEvent17_1 : MonoBehaviour
             : false;
         return result;
     }
-
-    public virtual void Main()
-    {
-    }
 }

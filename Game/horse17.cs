@@ -46,8 +46,4 @@ public class horse17 : MonoBehaviour
         GameObject.Find("arrowR").animation.Play("arrowR_ani");
 
     }
-
-    public virtual void Main()
-    {
-    }
 }

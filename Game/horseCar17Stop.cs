@@ -13,8 +13,4 @@ public class horseCar17Stop : MonoBehaviour
         yield return new WaitForSeconds(1);
         finger2.gameObject.SetActiveRecursively(true);
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -28,6 +28,4 @@ public class mage3_1 : MonoBehaviour {
         }
         return point;
     }
-    public virtual void Main () {
-    }
 }

@@ -195,8 +195,4 @@ public class magic_16 : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         GameObject.Find("sin").renderer.material.mainTexture = sintexture[4];
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -25,7 +25,4 @@ public class meshBtn : MonoBehaviour {
 
 		return isTouched;
 	}
-
-	public virtual void  Main (){
-	}
 }

@@ -5,6 +5,4 @@ public class mouseAniCombo : MonoBehaviour {
     public virtual void aniCombo () {
         GameObject.Find("mBody").animation.Play("mouseMan4_1");
     }
-    public virtual void Main () {
-    }
 }

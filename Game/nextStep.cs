@@ -13,8 +13,6 @@ public class nextStep : MonoBehaviour {
 	[NonSerialized]
 	public static int nextPage;
 	public int step;
-	public nextStep() {
-	}
 	public virtual void Start() {
 		sc = 0;
 	}

@@ -5,8 +5,6 @@ using UnityEngine;
 public class quizBack_btn : MonoBehaviour {
 	public GUITexture backBtn;
 	public AudioClip cSound;
-	public quizBack_btn() {
-	}
 	public virtual void Update() {
 		if(backBtn.HitTest(Input.mousePosition) && Input.GetMouseButtonDown(0)) {
 			UnityEngine.Object.Destroy(GameObject.Find("BGM"));

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum1 : MonoBehaviour {
-	public quizNum1() {
-	}
 	public virtual void Start() {
 		story_1.playMode = "TOUCH";
 		nextStep.nextPage = 0;

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum2 : MonoBehaviour {
-	public quizNum2() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 102;
 		nextStep.nextPage = 2;

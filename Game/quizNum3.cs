@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum3 : MonoBehaviour {
-	public quizNum3() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 103;
 		nextStep.nextPage = 4;

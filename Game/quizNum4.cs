@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum4 : MonoBehaviour {
-	public quizNum4() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 104;
 		nextStep.nextPage = 5;

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum5 : MonoBehaviour {
-	public quizNum5() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 105;
 		nextStep.nextPage = 7;

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum6 : MonoBehaviour {
-	public quizNum6() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 106;
 		nextStep.nextPage = 10;

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum7 : MonoBehaviour {
-	public quizNum7() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 107;
 		nextStep.nextPage = 12;

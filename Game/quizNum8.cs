@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum8 : MonoBehaviour {
-	public quizNum8() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 108;
 		nextStep.nextPage = 16;

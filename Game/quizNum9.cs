@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizNum9 : MonoBehaviour {
-	public quizNum9() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 109;
 		nextStep.nextPage = 18;

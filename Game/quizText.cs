@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quizText : MonoBehaviour {
-	public quizText() {
-	}
 	public virtual void Update() {
 		guiText.material.color = Color.black;
 		guiText.text = "Q.Is she happy?";

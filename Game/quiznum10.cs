@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class quiznum10 : MonoBehaviour {
-	public quiznum10() {
-	}
 	public virtual void Start() {
 		story_1.sceneNum = 110;
 		nextStep.nextPage = 20;

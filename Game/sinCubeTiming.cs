@@ -11,8 +11,4 @@ public class sinCubeTiming : MonoBehaviour
         if (story_1.playMode == "TOUCH")
             finger.gameObject.SetActiveRecursively(true);
     }
-
-    public virtual void Main()
-    {
-    }
 }

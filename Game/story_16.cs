@@ -95,8 +95,4 @@ public class story_16 : MonoBehaviour
                 }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -63,8 +63,4 @@ public class story_17 : MonoBehaviour
                 Application.LoadLevel("scene_18");
 
     }
-
-    public virtual void Main()
-    {
-    }
 }

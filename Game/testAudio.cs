@@ -18,7 +18,4 @@ public class testAudio : MonoBehaviour {
 			}
 
 	}
-
-	public virtual void  Main (){
-	}
 }

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class text3D_Blue : MonoBehaviour {
-	public text3D_Blue() {
-	}
 	public virtual void Update() {
 		renderer.material.color = Color.blue;
 	}

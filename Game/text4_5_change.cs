@@ -7,6 +7,4 @@ public class text4_5_change : MonoBehaviour {
     }
     public virtual void Update () {
     }
-    public virtual void Main () {
-    }
 }

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class title_1 : MonoBehaviour {
-	public title_1() {
-	}
 	public virtual void Update() {
 		guiText.text = "Drag and Matching";
 	}
