@@ -17,19 +17,17 @@ public class magic_16 : MonoBehaviour
     public virtual void Start()
     {
 
-        string testString = story_1.languageMode;
-
         Color color = GameObject.Find("witch").renderer.material.color;
         color.a = 0;
         GameObject.Find("witch").renderer.material.color = color;
         fingtexture.gameObject.active = false;
         magic.gameObject.active = false;
 
-        if (testString == "KOR")
+        if (story_1.languageMode == "KOR")
             timecs = 10.0f;
-        else if (testString == "ENG")
+        else if (story_1.languageMode == "ENG")
             timecs = 6.7f;
-        else if (testString == "JAP")
+        else if (story_1.languageMode == "JAP")
             timecs = 10.0f;
   
 
@@ -52,7 +50,7 @@ public class magic_16 : MonoBehaviour
 
             Transform sin = GameObject.Find("sin").transform;
             Transform witch = GameObject.Find("witch").transform;
-            Transform Main_Camera222 = GameObject.Find("Main Camera222").transform;
+            Transform mainCam = GameObject.Find("Main Camera222").transform;
 
             if (Step == 1)
                 if (timecount > timecs)
@@ -67,7 +65,7 @@ public class magic_16 : MonoBehaviour
                     if (fingtexture.gameObject.active)
                         if (isFocused(witch))
                         {
-                            AudioSource.PlayClipAtPoint(cSound, Main_Camera222.position);
+                            AudioSource.PlayClipAtPoint(cSound, mainCam.position);
                             Color color = fingtexture.renderer.material.color;
                             color.a = 0;
                             fingtexture.renderer.material.color = color;
@@ -93,7 +91,7 @@ public class magic_16 : MonoBehaviour
                 if (Input.GetMouseButtonDown(0))
                     if (isFocused(sin))
                     {
-                        AudioSource.PlayClipAtPoint(clSound, Main_Camera222.position);
+                        AudioSource.PlayClipAtPoint(clSound, mainCam.position);
                         StartCoroutine_Auto(changeAction3());
                     }
             }

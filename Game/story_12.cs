@@ -16,19 +16,14 @@ public class story_12 : MonoBehaviour
       aStep = 0;
       story_1.sceneNum = 12;
       audioPlayScript = GameObject.Find("Main Camera222");
-      string a = story_1.languageMode;
-      if (a == "KOR" || a == "REC") {
+      if (story_1.languageMode == "KOR" || story_1.languageMode == "REC") {
          timeset = 14;
       }
-      else {
-         if (a == "ENG") {
-            timeset = 16;
-         }
-         else {
-            if (a == "JAP") {
-               timeset = 13.8f;
-            }
-         }
+      else if (story_1.languageMode == "ENG") {
+         timeset = 16;
+      }
+      else if (story_1.languageMode == "JAP") {
+         timeset = 13.8f;
       }
    }
 

@@ -24,13 +24,11 @@ public class story_16 : MonoBehaviour
         story_1.sceneNum = 16;
 
 
-        string testString = story_1.languageMode;
-
-        if (testString == "KOR" || testString == "REC")
+        if (story_1.languageMode == "KOR" || story_1.languageMode == "REC")
             timeset = 23.0f;
-        else if (testString == "ENG")
+        else if (story_1.languageMode == "ENG")
             timeset = 18.0f;
-        else if (testString == "JAP") 
+        else if (story_1.languageMode == "JAP") 
             timeset = 24.0f;
 
         audioPlayScript = GameObject.Find("Main Camera222");

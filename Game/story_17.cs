@@ -19,13 +19,11 @@ public class story_17 : MonoBehaviour
         story_1.sceneNum = 17;
         audioPlayScript = GameObject.Find("Main Camera222");
 
-        string testString = story_1.languageMode;
-
-        if (testString == "KOR" || testString == "REC")
+        if (story_1.languageMode == "KOR" || story_1.languageMode == "REC")
             timeset = 7.5f;
-        else if (testString == "ENG")
+        else if (story_1.languageMode == "ENG")
             timeset = 6.5f;
-        else if (testString == "JAP")
+        else if (story_1.languageMode == "JAP")
             timeset = 7.0f;
     }
 

@@ -57,13 +57,13 @@ public class touchHorse5 : MonoBehaviour
 	public bool isFocused(Transform obj) {
 
 	RaycastHit hit;
-	bool incorrectObject = false; 
+	bool focused = false; 
 	
 	Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 	if (Physics.Raycast(ray, out hit, Mathf.Infinity))
-	incorrectObject = (hit.transform == obj);
+	focused = (hit.transform == obj);
 
-	return incorrectObject;
+	return focused;
 
 
 	}
