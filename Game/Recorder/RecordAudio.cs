@@ -5,7 +5,7 @@ using System;
 public class RecordAudio : MonoBehaviour
 {
 	/// <summary>
-	/// Names passed to the recorder for voice numbers 1 to 19; Play rebuilds the same names as file
+	/// Names passed to the recorder for voice numbers 1 to 19; Play loads the same names as file
 	/// URLs under a fixed directory.
 	/// </summary>
 	private const string filename1 = "Cin_AudioFile1.wav";
@@ -260,43 +260,43 @@ public class RecordAudio : MonoBehaviour
 		string path = string.Empty;
 		
 		if(num == 1)
-			path = "file:///mnt/sdcard/Cin_AudioFile1.wav";
+			path = "file:///mnt/sdcard/" + filename1;
 		if(num == 2)
-			path = "file:///mnt/sdcard/Cin_AudioFile2.wav";
+			path = "file:///mnt/sdcard/" + filename2;
 		if(num == 3)
-			path = "file:///mnt/sdcard/Cin_AudioFile3.wav";
+			path = "file:///mnt/sdcard/" + filename3;
 		if(num == 4)
-			path = "file:///mnt/sdcard/Cin_AudioFile4.wav";
+			path = "file:///mnt/sdcard/" + filename4;
 		if(num == 5)
-			path = "file:///mnt/sdcard/Cin_AudioFile5.wav";
+			path = "file:///mnt/sdcard/" + filename5;
 		if(num == 6)
-			path = "file:///mnt/sdcard/Cin_AudioFile6.wav";
+			path = "file:///mnt/sdcard/" + filename6;
 		if(num == 7)
-			path = "file:///mnt/sdcard/Cin_AudioFile7.wav";
+			path = "file:///mnt/sdcard/" + filename7;
 		if(num == 8)
-			path = "file:///mnt/sdcard/Cin_AudioFile8.wav";
+			path = "file:///mnt/sdcard/" + filename8;
 		if(num == 9)
-			path = "file:///mnt/sdcard/Cin_AudioFile9.wav";
+			path = "file:///mnt/sdcard/" + filename9;
 		if(num == 10)
-			path = "file:///mnt/sdcard/Cin_AudioFile10.wav";
+			path = "file:///mnt/sdcard/" + filename10;
 		if(num == 11)
-			path = "file:///mnt/sdcard/Cin_AudioFile11.wav";
+			path = "file:///mnt/sdcard/" + filename11;
 		if(num == 12)
-			path = "file:///mnt/sdcard/Cin_AudioFile12.wav";
+			path = "file:///mnt/sdcard/" + filename12;
 		if(num == 13)
-			path = "file:///mnt/sdcard/Cin_AudioFile13.wav";
+			path = "file:///mnt/sdcard/" + filename13;
 		if(num == 14)
-			path = "file:///mnt/sdcard/Cin_AudioFile14.wav";
+			path = "file:///mnt/sdcard/" + filename14;
 		if(num == 15)
-			path = "file:///mnt/sdcard/Cin_AudioFile15.wav";
+			path = "file:///mnt/sdcard/" + filename15;
 		if(num == 16)
-			path = "file:///mnt/sdcard/Cin_AudioFile16.wav";
+			path = "file:///mnt/sdcard/" + filename16;
 		if(num == 17)
-			path = "file:///mnt/sdcard/Cin_AudioFile17.wav";
+			path = "file:///mnt/sdcard/" + filename17;
 		if(num == 18)
-			path = "file:///mnt/sdcard/Cin_AudioFile18.wav";
+			path = "file:///mnt/sdcard/" + filename18;
 		if(num == 19)
-			path = "file:///mnt/sdcard/Cin_AudioFile19.wav";
+			path = "file:///mnt/sdcard/" + filename19;
 		
 		Debug.Log( "file : " + path );
 		

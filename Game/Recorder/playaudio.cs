@@ -1,5 +1,4 @@
-using System
-    ;
+using System;
 using UnityEngine;
 
 [RequireComponent(typeof(AudioSource))]
