@@ -46,9 +46,9 @@ public class approach_14 : MonoBehaviour {
 			{
 				AudioSource.PlayClipAtPoint(cSound,cam.position);
 
-				var cc = fingtexture.renderer.material.color;
-				cc.a = 0f;
-				fingtexture.renderer.material.color = cc;
+				var color = fingtexture.renderer.material.color;
+				color.a = 0f;
+				fingtexture.renderer.material.color = color;
 				
 				if(story_14.pause_scene14 == "PAUSE")
 				{

@@ -46,7 +46,7 @@ public class dragsparkle_11 : MonoBehaviour
             GameObject.Find("fingerTexture").renderer.material.color = targetColor2;
 
         }
-      Vector3 emptyObj = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, -markZ));
+      Vector3 screenpoint = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, -markZ));
       if (Input.GetMouseButtonDown(0)) {
          if (isFocused(fingerObj.transform)) {
             moveMode = "ACTION";
@@ -67,7 +67,7 @@ public class dragsparkle_11 : MonoBehaviour
          }
       }
       if (moveMode == "ACTION") {
-         fingerPtcl.transform.position = new Vector3(emptyObj.x, emptyObj.y, -2);
+         fingerPtcl.transform.position = new Vector3(screenpoint.x, screenpoint.y, -2);
       }
    }
 

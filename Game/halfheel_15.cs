@@ -49,9 +49,9 @@ public class halfheel_15 : MonoBehaviour {
 				AudioSource.PlayClipAtPoint(cSound,cam.position);
 				StartCoroutine(sisAllAni());
 				
-				var bb = fingtexture.renderer.material.color;
-				bb.a = 0f;
-				fingtexture.renderer.material.color = bb;
+				var color = fingtexture.renderer.material.color;
+				color.a = 0f;
+				fingtexture.renderer.material.color = color;
 
 				StartCoroutine(getOutHeel(sin));
 
@@ -86,9 +86,9 @@ public class halfheel_15 : MonoBehaviour {
 
 			yield return new WaitForSeconds(1.1f);
 
-			var bb = GameObject.Find("sinPocket").renderer.material.color;
-			bb.a = 0;
-			GameObject.Find("sinPocket").renderer.material.color = bb;
+			var color = GameObject.Find("sinPocket").renderer.material.color;
+			color.a = 0;
+			GameObject.Find("sinPocket").renderer.material.color = color;
 	}
 
 	public IEnumerator sisAllAni(){

@@ -36,7 +36,7 @@ public class touch_tableMove : MonoBehaviour
    }
 
    public virtual void Update() {
-      Vector3 emptyObj = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, -markZ));
+      Vector3 screenpoint = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, -markZ));
       if (story_1.playMode == "TOUCH") {
          if (Input.GetMouseButtonDown(0)) {
             if (isFocused(transform)) {
@@ -59,7 +59,7 @@ public class touch_tableMove : MonoBehaviour
          }
       }
       if (moveMode == "ACTION") {
-         transform.position = new Vector3(emptyObj.x, emptyObj.y, emptyObj.z);
+         transform.position = new Vector3(screenpoint.x, screenpoint.y, screenpoint.z);
       }
    }
 

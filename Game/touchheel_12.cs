@@ -64,13 +64,13 @@ public class touchheel_12 : MonoBehaviour {
 	
 		if(GameObject.Find("twinkle12_1").transform.position.z < -1)
 		{
-			var ca = obj.renderer.material.color;
-			ca.a = 0.3f;
-			obj.renderer.material.color = ca;
+			var color = obj.renderer.material.color;
+			color.a = 0.3f;
+			obj.renderer.material.color = color;
 		}else{
-			var cb = obj.renderer.material.color;
-			cb.a = 0;
-			obj.renderer.material.color = cb;
+			var color = obj.renderer.material.color;
+			color.a = 0;
+			obj.renderer.material.color = color;
 		}
 	}
 }

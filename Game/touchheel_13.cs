@@ -82,63 +82,63 @@ public class touchheel_13 : MonoBehaviour {
 
 			xx.gameObject.active = true;
 
-			var ca = obj.renderer.material.color;
-			ca.a = 0;
-			obj.renderer.material.color = ca;
+			var objColor = obj.renderer.material.color;
+			objColor.a = 0;
+			obj.renderer.material.color = objColor;
 
-			var cb = GameObject.Find("heel22").renderer.material.color;
-			cb.a = 1f;
-			GameObject.Find("heel22").renderer.material.color = cb;
+			var heelColor = GameObject.Find("heel22").renderer.material.color;
+			heelColor.a = 1f;
+			GameObject.Find("heel22").renderer.material.color = heelColor;
 
-			yield return new WaitForSeconds(0.2f);
-
-			var cc = obj.renderer.material.color;
-			cc.a = 1f;
-			obj.renderer.material.color = cc;
-			
-			var cd = GameObject.Find("heel22").renderer.material.color;
-			cd.a = 0;
-			GameObject.Find("heel22").renderer.material.color = cd;
-			
 			yield return new WaitForSeconds(0.2f);
 
-			var ce = obj.renderer.material.color;
-			ce.a = 0;
-			obj.renderer.material.color = ce;
+			objColor = obj.renderer.material.color;
+			objColor.a = 1f;
+			obj.renderer.material.color = objColor;
 			
-			var cf = GameObject.Find("heel22").renderer.material.color;
-			cf.a = 1f;
-			GameObject.Find("heel22").renderer.material.color = cf;
+			heelColor = GameObject.Find("heel22").renderer.material.color;
+			heelColor.a = 0;
+			GameObject.Find("heel22").renderer.material.color = heelColor;
+			
+			yield return new WaitForSeconds(0.2f);
+
+			objColor = obj.renderer.material.color;
+			objColor.a = 0;
+			obj.renderer.material.color = objColor;
+			
+			heelColor = GameObject.Find("heel22").renderer.material.color;
+			heelColor.a = 1f;
+			GameObject.Find("heel22").renderer.material.color = heelColor;
 			
 			yield return new WaitForSeconds(0.2f);
 			
-			var cg = obj.renderer.material.color;
-			cg.a = 1f;
-			obj.renderer.material.color = cg;
+			objColor = obj.renderer.material.color;
+			objColor.a = 1f;
+			obj.renderer.material.color = objColor;
 			
-			var ch = GameObject.Find("heel22").renderer.material.color;
-			ch.a = 0;
-			GameObject.Find("heel22").renderer.material.color = ch;
-			
-			yield return new WaitForSeconds(0.2f);
-			
-			var ci = obj.renderer.material.color;
-			ci.a = 1f;
-			obj.renderer.material.color = ci;
-			
-			var cj = GameObject.Find("heel22").renderer.material.color;
-			cj.a = 0;
-			GameObject.Find("heel22").renderer.material.color = cj;
+			heelColor = GameObject.Find("heel22").renderer.material.color;
+			heelColor.a = 0;
+			GameObject.Find("heel22").renderer.material.color = heelColor;
 			
 			yield return new WaitForSeconds(0.2f);
 			
-			var ck = obj.renderer.material.color;
-			ck.a = 1f;
-			obj.renderer.material.color = ck;
+			objColor = obj.renderer.material.color;
+			objColor.a = 1f;
+			obj.renderer.material.color = objColor;
 			
-			var cl = GameObject.Find("heel22").renderer.material.color;
-			cl.a = 0;
-			GameObject.Find("heel22").renderer.material.color = cl;
+			heelColor = GameObject.Find("heel22").renderer.material.color;
+			heelColor.a = 0;
+			GameObject.Find("heel22").renderer.material.color = heelColor;
+			
+			yield return new WaitForSeconds(0.2f);
+			
+			objColor = obj.renderer.material.color;
+			objColor.a = 1f;
+			obj.renderer.material.color = objColor;
+			
+			heelColor = GameObject.Find("heel22").renderer.material.color;
+			heelColor.a = 0;
+			GameObject.Find("heel22").renderer.material.color = heelColor;
 
 			xx.gameObject.active = false;
 	}
